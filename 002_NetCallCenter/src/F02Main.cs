@@ -22,6 +22,14 @@ namespace NetCallCenter
 
         }
 
+        /// <summary>
+        /// 电话盒是否可用
+        /// </summary>
+        public bool IsPhoneDeviceReady
+        {
+            get { return m_nPhoneDeviceID != -100; }
+        }
+
         private void F02Main_Load(object sender, EventArgs e)
         {
             InitSysData();
@@ -44,7 +52,7 @@ namespace NetCallCenter
         /// <summary>
         /// 初始化设备
         /// </summary>
-        private void IninPhoneDevice()
+        public void IninPhoneDevice()
         {
             // Set before OpenCPE so the setting applies to the device when it opens.
             this.axFR601.RecordChannels = 2;

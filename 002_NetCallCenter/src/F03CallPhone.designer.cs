@@ -115,6 +115,18 @@ namespace NetCallCenter
             this.txtPhoneNum = new DevExpress.XtraEditors.PopupContainerEdit();
             this.labelControl16 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl14 = new DevExpress.XtraEditors.LabelControl();
+            this.btnNo1 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnNo2 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnNo3 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnNo4 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnNo5 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnNo6 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnNo7 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnNo8 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnNo9 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnNoXing = new DevExpress.XtraEditors.SimpleButton();
+            this.btnNo0 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnNoJing = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.picProcess)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
             this.groupControl1.SuspendLayout();
@@ -1041,6 +1053,114 @@ namespace NetCallCenter
             this.labelControl14.TabIndex = 21;
             this.labelControl14.Text = "使用步骤：输入电话号码 → 点击【拨号】按钮 → 拿起电话进行通话";
             // 
+            // btnNo1
+            // 
+            this.btnNo1.Location = new System.Drawing.Point(222, 60);
+            this.btnNo1.Name = "btnNo1";
+            this.btnNo1.Size = new System.Drawing.Size(24, 28);
+            this.btnNo1.TabIndex = 23;
+            this.btnNo1.Text = "1";
+            this.btnNo1.Click += new System.EventHandler(this.btnNo1_Click);
+            // 
+            // btnNo2
+            // 
+            this.btnNo2.Location = new System.Drawing.Point(247, 60);
+            this.btnNo2.Name = "btnNo2";
+            this.btnNo2.Size = new System.Drawing.Size(24, 28);
+            this.btnNo2.TabIndex = 24;
+            this.btnNo2.Text = "2";
+            this.btnNo2.Click += new System.EventHandler(this.btnNo2_Click);
+            // 
+            // btnNo3
+            // 
+            this.btnNo3.Location = new System.Drawing.Point(272, 60);
+            this.btnNo3.Name = "btnNo3";
+            this.btnNo3.Size = new System.Drawing.Size(24, 28);
+            this.btnNo3.TabIndex = 25;
+            this.btnNo3.Text = "3";
+            this.btnNo3.Click += new System.EventHandler(this.btnNo3_Click);
+            // 
+            // btnNo4
+            // 
+            this.btnNo4.Location = new System.Drawing.Point(297, 60);
+            this.btnNo4.Name = "btnNo4";
+            this.btnNo4.Size = new System.Drawing.Size(24, 28);
+            this.btnNo4.TabIndex = 26;
+            this.btnNo4.Text = "4";
+            this.btnNo4.Click += new System.EventHandler(this.btnNo4_Click);
+            // 
+            // btnNo5
+            // 
+            this.btnNo5.Location = new System.Drawing.Point(322, 60);
+            this.btnNo5.Name = "btnNo5";
+            this.btnNo5.Size = new System.Drawing.Size(24, 28);
+            this.btnNo5.TabIndex = 27;
+            this.btnNo5.Text = "5";
+            this.btnNo5.Click += new System.EventHandler(this.btnNo5_Click);
+            // 
+            // btnNo6
+            // 
+            this.btnNo6.Location = new System.Drawing.Point(347, 60);
+            this.btnNo6.Name = "btnNo6";
+            this.btnNo6.Size = new System.Drawing.Size(24, 28);
+            this.btnNo6.TabIndex = 28;
+            this.btnNo6.Text = "6";
+            this.btnNo6.Click += new System.EventHandler(this.btnNo6_Click);
+            // 
+            // btnNo7
+            // 
+            this.btnNo7.Location = new System.Drawing.Point(372, 60);
+            this.btnNo7.Name = "btnNo7";
+            this.btnNo7.Size = new System.Drawing.Size(24, 28);
+            this.btnNo7.TabIndex = 29;
+            this.btnNo7.Text = "7";
+            this.btnNo7.Click += new System.EventHandler(this.btnNo7_Click);
+            // 
+            // btnNo8
+            // 
+            this.btnNo8.Location = new System.Drawing.Point(397, 60);
+            this.btnNo8.Name = "btnNo8";
+            this.btnNo8.Size = new System.Drawing.Size(24, 28);
+            this.btnNo8.TabIndex = 30;
+            this.btnNo8.Text = "8";
+            this.btnNo8.Click += new System.EventHandler(this.btnNo8_Click);
+            // 
+            // btnNo9
+            // 
+            this.btnNo9.Location = new System.Drawing.Point(422, 60);
+            this.btnNo9.Name = "btnNo9";
+            this.btnNo9.Size = new System.Drawing.Size(24, 28);
+            this.btnNo9.TabIndex = 31;
+            this.btnNo9.Text = "9";
+            this.btnNo9.Click += new System.EventHandler(this.btnNo9_Click);
+            // 
+            // btnNoXing
+            // 
+            this.btnNoXing.Location = new System.Drawing.Point(447, 60);
+            this.btnNoXing.Name = "btnNoXing";
+            this.btnNoXing.Size = new System.Drawing.Size(24, 28);
+            this.btnNoXing.TabIndex = 32;
+            this.btnNoXing.Text = "*";
+            this.btnNoXing.Click += new System.EventHandler(this.btnNoXing_Click);
+            // 
+            // btnNo0
+            // 
+            this.btnNo0.Location = new System.Drawing.Point(472, 60);
+            this.btnNo0.Name = "btnNo0";
+            this.btnNo0.Size = new System.Drawing.Size(24, 28);
+            this.btnNo0.TabIndex = 33;
+            this.btnNo0.Text = "0";
+            this.btnNo0.Click += new System.EventHandler(this.btnNo0_Click);
+            // 
+            // btnNoJing
+            // 
+            this.btnNoJing.Location = new System.Drawing.Point(497, 60);
+            this.btnNoJing.Name = "btnNoJing";
+            this.btnNoJing.Size = new System.Drawing.Size(24, 28);
+            this.btnNoJing.TabIndex = 34;
+            this.btnNoJing.Text = "#";
+            this.btnNoJing.Click += new System.EventHandler(this.btnNoJing_Click);
+            // 
             // F03CallPhone
             // 
             this.AcceptButton = this.btnCallStart;
@@ -1059,6 +1179,18 @@ namespace NetCallCenter
             this.Controls.Add(this.picProcess);
             this.Controls.Add(this.btnClosePhone);
             this.Controls.Add(this.btnCallStart);
+            this.Controls.Add(this.btnNo1);
+            this.Controls.Add(this.btnNo2);
+            this.Controls.Add(this.btnNo3);
+            this.Controls.Add(this.btnNo4);
+            this.Controls.Add(this.btnNo5);
+            this.Controls.Add(this.btnNo6);
+            this.Controls.Add(this.btnNo7);
+            this.Controls.Add(this.btnNo8);
+            this.Controls.Add(this.btnNo9);
+            this.Controls.Add(this.btnNoXing);
+            this.Controls.Add(this.btnNo0);
+            this.Controls.Add(this.btnNoJing);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.KeyPreview = true;
             this.LookAndFeel.SkinName = "Office 2007 Black";
@@ -1203,5 +1335,17 @@ namespace NetCallCenter
         private DevExpress.XtraEditors.TextEdit txtDistrict;
         private DevExpress.XtraEditors.LabelControl labelControl16;
         private DevExpress.XtraEditors.LabelControl labelControl14;
+        private DevExpress.XtraEditors.SimpleButton btnNo1;
+        private DevExpress.XtraEditors.SimpleButton btnNo2;
+        private DevExpress.XtraEditors.SimpleButton btnNo3;
+        private DevExpress.XtraEditors.SimpleButton btnNo4;
+        private DevExpress.XtraEditors.SimpleButton btnNo5;
+        private DevExpress.XtraEditors.SimpleButton btnNo6;
+        private DevExpress.XtraEditors.SimpleButton btnNo7;
+        private DevExpress.XtraEditors.SimpleButton btnNo8;
+        private DevExpress.XtraEditors.SimpleButton btnNo9;
+        private DevExpress.XtraEditors.SimpleButton btnNoXing;
+        private DevExpress.XtraEditors.SimpleButton btnNo0;
+        private DevExpress.XtraEditors.SimpleButton btnNoJing;
     }
 }

@@ -11,19 +11,19 @@ namespace NetCallCenter.Common.Utils
         /// </summary>
         public static void CallPhone(String strPhoneNum)
         {
+            GlobalParams.s_frmF02Main.Dial(strPhoneNum);
         }
         //1 电话没有链接;0表示电话链接正常;
         public static int CheckPhoneState()
         {
-            // This always returns 0, the connected value, so callers never see the unconnected
-            // state 1.
-            return 0;
+            return GlobalParams.s_frmF02Main != null && GlobalParams.s_frmF02Main.IsPhoneDeviceReady ? 0 : 1;
         }
         /// <summary>
         /// 启动电话接口
         /// </summary>
         public static void InitPhoneDevice()
         {
+            GlobalParams.s_frmF02Main.IninPhoneDevice();
         }
         
     }

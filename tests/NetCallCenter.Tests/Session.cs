@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using NetCallCenter.Common;
+
+namespace NetCallCenter.Tests
+{
+    /// <summary>
+    /// Brings the program to the state a test starts from, the way a user gets there: the login
+    /// window, a logged-in main window, the call window. Runs on the Gui thread.
+    /// </summary>
+    public static class Session
+    {
+        public const string CompanyNo = "c100";
+        public const string OperatorNo = "8001";
+        public const string Password = "123456";
+        /// <summary>A member of the seed data (张三), with call history.</summary>
+        public const string MemberPhone = "13800138000";
+
+        private static readonly string storedAppKey = GlobalParams.s_strAppKey;
+        private static readonly Random random = new Random();
+
+        public static string Dir
+        {
+            get { return Application.StartupPath; }
+        }
+
+        /// <summary>A mobile number nobody has yet.</summary>
+        public static string NewPhone()
+        {
+            return "135" + random.Next(10000000, 99999999);
+        }
+
+        /// <summary>Opens the login window as Program.Main does (its app key back in the stored form).</summary>
+        public static F01Login OpenLogin()
+        {
+            GlobalParams.s_strAppKey = storedAppKey;
+            F01Login login = new F01Login();
+            login.Show();
+            return login;
+        }
+
+        public static void LogInWith(F01Login login, string companyNo, string operatorNo, string password)
+        {
+            Gui.Get<TextEdit>(login, "txtCompanyNo").Text = companyNo;
+            Gui.Get<TextEdit>(login, "txtOperaor").Text = operatorNo;
+            Gui.Get<TextEdit>(login, "txtPassword").Text = password;
+            Click(login, "btnLogin");
+        }
+
+        /// <summary>The main window, logging in through the login window when none is open.</summary>
+        public static F02Main MainWindow()
+        {
+            if (!IsOpen(GlobalParams.s_frmF02Main))
+            {
+                LogInWith(OpenLogin(), CompanyNo, OperatorNo, Password);
+                Gui.WaitFor(() => IsOpen(GlobalParams.s_frmF02Main));
+            }
+            return GlobalParams.s_frmF02Main;
+        }
+
+        /// <summary>The call window, opened by the main window's 电话呼叫 button.</summary>
+        public static F03CallPhone CallWindow()
+        {
+            Click(MainWindow(), "btnCallPhone");
+            Gui.WaitFor(() => IsOpen(GlobalParams.s_frmF03CallPhone));
+            return GlobalParams.s_frmF03CallPhone;
+        }
+
+        /// <summary>Closes the call window and the screen pop, hanging up first.</summary>
+        public static void CloseCallWindows()
+        {
+            F03CallPhone call = GlobalParams.s_frmF03CallPhone;
+            if (call != null && !call.IsDisposed)
+            {
+                if (Gui.Get<SimpleButton>(call, "btnClosePhone").Enabled)
+                {
+                    Click(call, "btnClosePhone");
+                }
+                call.Close();
+            }
+            if (GlobalParams.s_frmF04CallIn != null && !GlobalParams.s_frmF04CallIn.IsDisposed)
+            {
+                GlobalParams.s_frmF04CallIn.Close();
+            }
+        }
+
+        public static bool IsOpen(Form form)
+        {
+            return form != null && !form.IsDisposed && form.Visible;
+        }
+
+        public static void Click(object form, string button)
+        {
+            Gui.Get<Button>(form, button).PerformClick();
+        }
+
+        public static void ClickLabel(object form, string label)
+        {
+            Gui.Call(Gui.Get<Control>(form, label), "OnClick", EventArgs.Empty);
+        }
+
+        /// <summary>Runs the body with ConfigInfo.xml holding the given XML (null: no file), then puts it back.</summary>
+        public static void WithConfigFile(string xml, Action body)
+        {
+            string file = Path.Combine(Dir, "ConfigInfo.xml");
+            string saved = File.ReadAllText(file);
+            try
+            {
+                File.Delete(file);
+                if (xml != null)
+                {
+                    File.WriteAllText(file, xml, Encoding.UTF8);
+                }
+                body();
+            }
+            finally
+            {
+                File.WriteAllText(file, saved, Encoding.UTF8);
+                GlobalParams.s_ConfigInfo = Common.Utils.ConfigInfoUtil.ReadConfigInfo();
+            }
+        }
+
+        /// <summary>Runs the body with an appSettings value changed in memory.</summary>
+        public static void WithAppSetting(string key, string value, Action body)
+        {
+            NameValueCollection settings = ConfigurationManager.AppSettings;
+            PropertyInfo readOnly = typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+            string saved = settings[key];
+            readOnly.SetValue(settings, false, null);
+            settings.Set(key, value);
+            try
+            {
+                body();
+            }
+            finally
+            {
+                settings.Set(key, saved);
+            }
+        }
+
+        /// <summary>A line sent to the phone-box stand-in, as the phone line would bring it.</summary>
+        public static void PhoneLine(string line)
+        {
+            using (TcpClient client = new TcpClient("127.0.0.1", int.Parse(ConfigurationManager.AppSettings["FR60.IncomingPort"])))
+            {
+                byte[] data = Encoding.ASCII.GetBytes(line + "\n");
+                client.GetStream().Write(data, 0, data.Length);
+            }
+        }
+    }
+}
