@@ -5,18 +5,9 @@ set -euo pipefail
 cd "$(dirname "$0")"
 root=$(pwd)
 dotnet build NetCallCenter.slnx -nologo -v q
-export MONO_IOMAP=all
-pids=()
-trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
-if [ -z "${DISPLAY:-}" ]; then
-    Xvfb :87 -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 & pids+=($!)
-    export DISPLAY=:87
-fi
-mono stubs/MemberService/bin/Debug/MemberService.Stub.exe 8091 & pids+=($!)
-for i in $(seq 1 100); do (echo > /dev/tcp/127.0.0.1/8091) 2>/dev/null && break; sleep 0.2; done
-cd tests/NetCallCenter.Tests/bin/Debug
 set +e
-mono xunit.console.exe NetCallCenter.Tests.dll -noshadow -appdomains denied -parallel none -nologo -xml "$root/tests/results.xml"
+(cd tests/NetCallCenter.Tests/bin/Debug && "$root/stubs/run-with-stubs.sh" 8091 \
+    mono xunit.console.exe NetCallCenter.Tests.dll -noshadow -appdomains denied -parallel none -nologo -xml "$root/tests/results.xml")
 status=$?
 set -e
 python3 - "$root/tests/results.xml" <<'PY'
