@@ -21,36 +21,32 @@ namespace FR60Lib
         [DispId(2)]
         int OpenCPE();
 
-        /// <summary>Closes the boxes opened by OpenCPE.</summary>
-        [DispId(3)]
-        int CloseCPE();
-
         /// <summary>Handle of the phone line on the given channel (0 = first).</summary>
-        [DispId(4)]
+        [DispId(3)]
         short GetPhoneHandle(short nChannel);
 
         /// <summary>Dials a number; 2 means an earlier dial is still running.</summary>
-        [DispId(5)]
+        [DispId(4)]
         int Dial(short nDeviceID, [MarshalAs(UnmanagedType.BStr)] string PhoneNumber);
 
         /// <summary>Hangs up (ends the call or dial).</summary>
-        [DispId(6)]
+        [DispId(5)]
         int OnHand(short nDeviceID);
 
         /// <summary>Picks up.</summary>
-        [DispId(7)]
+        [DispId(6)]
         int OffHand(short nDeviceID);
 
         /// <summary>Starts recording the line to a WAV file.</summary>
-        [DispId(8)]
+        [DispId(7)]
         int RecordStart(short nDeviceID, [MarshalAs(UnmanagedType.BStr)] string FileName);
 
         /// <summary>Stops the recording and finishes the WAV file.</summary>
-        [DispId(9)]
+        [DispId(8)]
         int RecordStop(short nDeviceID);
 
         /// <summary>Converts a WAV file to MP3; 1 means done.</summary>
-        [DispId(10)]
+        [DispId(9)]
         int Wav2MP3([MarshalAs(UnmanagedType.BStr)] string WavFile, [MarshalAs(UnmanagedType.BStr)] string Mp3File);
     }
 }

@@ -43,7 +43,6 @@ namespace AxFR60Lib
 
         public int RecordChannels { get { return m_Device.RecordChannels; } set { m_Device.RecordChannels = value; } }
         public int OpenCPE() { return m_Device.OpenCPE(); }
-        public int CloseCPE() { return m_Device.CloseCPE(); }
         public short GetPhoneHandle(short nChannel) { return m_Device.GetPhoneHandle(nChannel); }
         public int Dial(short nDeviceID, string phoneNumber) { return m_Device.Dial(nDeviceID, phoneNumber); }
         public int OnHand(short nDeviceID) { return m_Device.OnHand(nDeviceID); }

@@ -50,17 +50,15 @@ namespace FR60Lib
             return 1;
         }
 
-        public int CloseCPE()
+        /// <summary>Closes the box: stops listening for incoming calls.</summary>
+        public void Dispose()
         {
             lock (m_Lock)
             {
                 if (m_Listener != null) m_Listener.Stop();
                 m_Listener = null;
             }
-            return 1;
         }
-
-        public void Dispose() { CloseCPE(); }
 
         public short GetPhoneHandle(short nChannel) { return (short)(nChannel + 1); }
 
