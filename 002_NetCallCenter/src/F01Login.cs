@@ -205,8 +205,8 @@ namespace NetCallCenter
             GlobalParams.dtMemberGrade = wsMemberService.GetMemberGradeList(encryptStrDesAppKey, encryptStrCompanyNo, encryptStrOperatorNo, encryptStrPassword, strDesKey);
 
             //异步，读取呼叫中心版本号
-            wsMemberService.GetCallCenterCurrentVersionAsync();
             wsMemberService.GetCallCenterCurrentVersionCompleted += new GetCallCenterCurrentVersionCompletedEventHandler(swMemberService_GetCallCenterCurrentVersionCompleted);
+            wsMemberService.GetCallCenterCurrentVersionAsync();
 
         }
 

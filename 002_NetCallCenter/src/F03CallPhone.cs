@@ -517,6 +517,7 @@ namespace NetCallCenter
             {
                 this.ShowWarnMsgBox("新建会员成功！");
                 this.memberKey = string.IsNullOrEmpty(result.Result) ? 0 : Convert.ToInt32(result.Result);
+                memberInfo.Member_ID = this.memberKey;
             }
             btnCreateMember.Enabled = true;
         }
