@@ -140,9 +140,14 @@ namespace DevExpress.XtraEditors
         public MemoEdit() { Multiline = true; AcceptsReturn = true; ScrollBars = ScrollBars.Vertical; }
     }
 
-    /// <summary>A text box with a ▼ button that drops Properties.PopupControl down under it, on its form.</summary>
+    /// <summary>
+    /// A text box with a ▼ button that drops Properties.PopupControl down under it, in a borderless window of
+    /// its own owned by the edit's form, so the keys typed in the popup stay in it.
+    /// </summary>
     public class PopupContainerEdit : TextEdit
     {
+        private Form m_PopupForm;
+
         public PopupContainerEdit()
         {
             var button = new Button { Text = "▼", Dock = DockStyle.Right, Width = 22, TabStop = false, Cursor = Cursors.Default };
@@ -160,13 +165,15 @@ namespace DevExpress.XtraEditors
             PopupContainerControl popup = Properties.PopupControl;
             Form form = FindForm();
             if (popup == null || form == null) return;
-            if (popup.Parent != form) form.Controls.Add(popup);
-            popup.Location = form.PointToClient(PointToScreen(new Point(0, Height)));
+            if (m_PopupForm == null) m_PopupForm = new Form { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual };
+            if (popup.Parent != m_PopupForm) { m_PopupForm.Controls.Add(popup); popup.Location = Point.Empty; }
             popup.Visible = true;
-            popup.BringToFront();
+            m_PopupForm.ClientSize = popup.Size;
+            m_PopupForm.Location = PointToScreen(new Point(0, Height));
+            m_PopupForm.Show(form);
         }
 
-        public void ClosePopup() { if (Properties.PopupControl != null) Properties.PopupControl.Visible = false; }
+        public void ClosePopup() { m_PopupForm?.Hide(); }
     }
 
     /// <summary>

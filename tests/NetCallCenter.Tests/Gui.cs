@@ -113,6 +113,24 @@ namespace NetCallCenter.Tests
             }
         }
 
+        /// <summary>
+        /// A key pressed in a control as the message loop hands it on: WM_KEYDOWN through PreProcessMessage
+        /// (command and dialog keys, such as the form's AcceptButton) and, unless taken there, the control's
+        /// window procedure; then WM_KEYUP.
+        /// </summary>
+        public static void PressKey(Control control, Keys key)
+        {
+            foreach (int msg in new[] { 0x0100, 0x0101 })
+            {
+                Message message = Message.Create(control.Handle, msg, (IntPtr)key, IntPtr.Zero);
+                if (!control.PreProcessMessage(ref message))
+                {
+                    Call(control, "WndProc", message);
+                }
+            }
+            Application.DoEvents();
+        }
+
         /// <summary>A private field of a form or control, by name.</summary>
         public static T Get<T>(object owner, string name)
         {
