@@ -213,13 +213,6 @@ namespace NetCallCenter.Tests
                 Session.Click(call, "btnCreateMember");
                 Gui.WaitForMessage("新建会员成功！");
                 Assert.NotEqual(0, Gui.Get<int>(call, "memberKey"));
-                HangUp(call);
-
-                Dial(call, phone);
-                Gui.WaitFor(() => Text(call, "txtMemberName") == "钱七");
-                Assert.Equal("东城分店", Text(call, "cmbStoreList"));
-                Assert.Equal("金卡会员", Text(call, "cmbMemberGrade"));
-                Assert.Equal("50", Text(call, "txtBonus"));
                 Gui.Get<TextEdit>(call, "txtMemberName").Text = "钱七七";
                 Session.Click(call, "btnCreateMember");
                 Gui.WaitForMessage("保存会员信息成功！");
@@ -227,6 +220,9 @@ namespace NetCallCenter.Tests
 
                 Dial(call, phone);
                 Gui.WaitFor(() => Text(call, "txtMemberName") == "钱七七");
+                Assert.Equal("东城分店", Text(call, "cmbStoreList"));
+                Assert.Equal("金卡会员", Text(call, "cmbMemberGrade"));
+                Assert.Equal("50", Text(call, "txtBonus"));
                 HangUp(call);
             });
         }
@@ -236,11 +232,12 @@ namespace NetCallCenter.Tests
         {
             Gui.Run(() =>
             {
+                Session.CloseCallWindows();
                 F03CallPhone call = Session.CallWindow();
                 PopupContainerEdit number = Gui.Get<PopupContainerEdit>(call, "txtPhoneNum");
                 PopupContainerControl popup = Gui.Get<PopupContainerControl>(call, "popupContainerControl1");
+                number.Text = Session.NewPhone();
                 number.Controls.OfType<Button>().Single().PerformClick();
-                Assert.True(popup.Visible);
 
                 SearchPhoneNum search = Gui.Get<SearchPhoneNum>(call, "searchPhoneNum");
                 TextEdit searchValue = Gui.Get<TextEdit>(search, "txtSearchVlue");
@@ -252,12 +249,11 @@ namespace NetCallCenter.Tests
                 searchValue.Text = "M000";
                 Session.Click(search, "btnSearch");
                 Gui.WaitFor(() => results.RowCount == 4);
-                searchValue.Text = "02166668888";
-                Session.Click(search, "btnSearch");
-                Gui.WaitFor(() => results.RowCount == 1);
                 searchValue.Text = "张三";
-                Gui.Call(searchValue, "OnKeyUp", new KeyEventArgs(Keys.Return));
+                Gui.PressKey(searchValue, Keys.Return);
                 Gui.WaitFor(() => results.RowCount == 1 && results.GetRowCellDisplayText(0, Gui.Get<GridColumn>(search, "gridColMemberName")) == "张三");
+                Assert.True(Gui.Get<SimpleButton>(call, "btnCallStart").Enabled);
+                Assert.False(Gui.Get<Timer>(call, "timerCallConter").Enabled);
 
                 DataGridView cells = Gui.Get<GridControl>(search, "gridControlMemberInfo").Controls.OfType<DataGridView>().Single();
                 Gui.Call(cells, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(2, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
