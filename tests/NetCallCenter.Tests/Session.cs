@@ -23,7 +23,6 @@ namespace NetCallCenter.Tests
         /// <summary>A member of the seed data (张三), with call history.</summary>
         public const string MemberPhone = "13800138000";
 
-        private static readonly string storedAppKey = GlobalParams.s_strAppKey;
         private static readonly Random random = new Random();
 
         public static string Dir
@@ -37,10 +36,9 @@ namespace NetCallCenter.Tests
             return "135" + random.Next(10000000, 99999999);
         }
 
-        /// <summary>Opens the login window as Program.Main does (its app key back in the stored form).</summary>
+        /// <summary>Opens the login window as Program.Main does.</summary>
         public static F01Login OpenLogin()
         {
-            GlobalParams.s_strAppKey = storedAppKey;
             F01Login login = new F01Login();
             login.Show();
             return login;

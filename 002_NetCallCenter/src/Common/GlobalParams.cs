@@ -23,9 +23,9 @@ namespace NetCallCenter.Common
         public static ConfigInfo s_ConfigInfo = new ConfigInfo();
 
         /// <summary>
-        /// 客户端AppKey（加密保存，登录窗口载入时解密）
+        /// 客户端AppKey
         /// </summary>
-        public static string s_strAppKey = "qRJucrc6vzIywqo6k1aDvinAoSIuzr5soeaTttKuimw=";
+        public static string s_strAppKey = string.Empty;
         /// <summary>
         /// 本次运行的加密密钥
         /// </summary>
