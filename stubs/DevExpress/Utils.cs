@@ -53,8 +53,7 @@ namespace DevExpress.Utils
 
     public class ToolTipControlInfo
     {
-        private readonly object m_Object;
-        public ToolTipControlInfo(object obj, string text) { m_Object = obj; Text = text; }
+        public ToolTipControlInfo(object obj, string text) { Text = text; }
         public string Text { get; }
     }
 

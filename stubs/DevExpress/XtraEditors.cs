@@ -298,8 +298,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButton
     {
-        private readonly ButtonPredefines m_Kind;
-        public EditorButton(ButtonPredefines kind) { m_Kind = kind; }
+        public EditorButton(ButtonPredefines kind) { }
     }
 
     /// <summary>Properties.Items of a ComboBoxEdit: the combo box's own items.</summary>

@@ -20,13 +20,13 @@ namespace AxFR60Lib
         {
             m_UiContext = SynchronizationContext.Current; // the WinForms context Control's constructor installs
             m_Events = new _DFR60Events_EventProvider(m_Device);
-            m_Events.add_OnPhoneIncoming((id, caller) => Post(() => OnPhoneIncoming?.Invoke(this, new _DFR60Events_OnPhoneIncomingEvent(id, caller))));
-            m_Events.add_OnPhoneKeyPress((id, type, data) => Post(() => OnPhoneKeyPress?.Invoke(this, new _DFR60Events_OnPhoneKeyPressEvent(id, type, data))));
-            m_Events.add_OnPhoneSignaling((id, state) => Post(() => OnPhoneSignaling?.Invoke(this, new _DFR60Events_OnPhoneSignalingEvent(id, state))));
-            m_Events.add_OnPhoneState((id, state) => Post(() => OnPhoneState?.Invoke(this, new _DFR60Events_OnPhoneStateEvent(id, state))));
-            m_Events.add_OnPhoneRing(id => Post(() => OnPhoneRing?.Invoke(this, new _DFR60Events_OnPhoneRingEvent(id))));
-            m_Events.add_OnDeviceDetect((id, added) => Post(() => OnDeviceDetect?.Invoke(this, new _DFR60Events_OnDeviceDetectEvent(id, added))));
-            m_Events.add_OnPhoneError((id, result, reason) => Post(() => OnPhoneError?.Invoke(this, new _DFR60Events_OnPhoneErrorEvent(id, result, reason))));
+            m_Events.add_OnPhoneIncoming((id, caller) => Post(() => OnPhoneIncoming?.Invoke(this, new _DFR60Events_OnPhoneIncomingEvent(caller))));
+            m_Events.add_OnPhoneKeyPress((id, type, data) => Post(() => OnPhoneKeyPress?.Invoke(this, new _DFR60Events_OnPhoneKeyPressEvent())));
+            m_Events.add_OnPhoneSignaling((id, state) => Post(() => OnPhoneSignaling?.Invoke(this, new _DFR60Events_OnPhoneSignalingEvent())));
+            m_Events.add_OnPhoneState((id, state) => Post(() => OnPhoneState?.Invoke(this, new _DFR60Events_OnPhoneStateEvent())));
+            m_Events.add_OnPhoneRing(id => Post(() => OnPhoneRing?.Invoke(this, new _DFR60Events_OnPhoneRingEvent())));
+            m_Events.add_OnDeviceDetect((id, added) => Post(() => OnDeviceDetect?.Invoke(this, new _DFR60Events_OnDeviceDetectEvent())));
+            m_Events.add_OnPhoneError((id, result, reason) => Post(() => OnPhoneError?.Invoke(this, new _DFR60Events_OnPhoneErrorEvent())));
         }
 
         public event _DFR60Events_OnPhoneIncomingEventHandler OnPhoneIncoming;
@@ -41,7 +41,7 @@ namespace AxFR60Lib
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public AxHost.State OcxState { get; set; }
 
-        public int RecordChannels { get { return m_Device.RecordChannels; } set { m_Device.RecordChannels = value; } }
+        public int RecordChannels { set { m_Device.RecordChannels = value; } }
         public int OpenCPE() { return m_Device.OpenCPE(); }
         public short GetPhoneHandle(short nChannel) { return m_Device.GetPhoneHandle(nChannel); }
         public int Dial(short nDeviceID, string phoneNumber) { return m_Device.Dial(nDeviceID, phoneNumber); }
@@ -85,46 +85,17 @@ namespace AxFR60Lib
     public delegate void _DFR60Events_OnDeviceDetectEventHandler(object sender, _DFR60Events_OnDeviceDetectEvent e);
     public delegate void _DFR60Events_OnPhoneErrorEventHandler(object sender, _DFR60Events_OnPhoneErrorEvent e);
 
-    // Event arguments, with fields named as AxImp names them (parameter names, first letter lower case).
+    // Event arguments, with the field the program reads named as AxImp names it (the parameter name).
     public class _DFR60Events_OnPhoneIncomingEvent
     {
-        public short nDeviceID; public string incomingNum;
-        public _DFR60Events_OnPhoneIncomingEvent(short nDeviceID, string incomingNum) { this.nDeviceID = nDeviceID; this.incomingNum = incomingNum; }
+        public string incomingNum;
+        public _DFR60Events_OnPhoneIncomingEvent(string incomingNum) { this.incomingNum = incomingNum; }
     }
 
-    public class _DFR60Events_OnPhoneKeyPressEvent
-    {
-        public short nDeviceID; public int iType; public int data;
-        public _DFR60Events_OnPhoneKeyPressEvent(short nDeviceID, int iType, int data) { this.nDeviceID = nDeviceID; this.iType = iType; this.data = data; }
-    }
-
-    public class _DFR60Events_OnPhoneSignalingEvent
-    {
-        public short nDeviceID; public short state;
-        public _DFR60Events_OnPhoneSignalingEvent(short nDeviceID, short state) { this.nDeviceID = nDeviceID; this.state = state; }
-    }
-
-    public class _DFR60Events_OnPhoneStateEvent
-    {
-        public short nDeviceID; public int iState;
-        public _DFR60Events_OnPhoneStateEvent(short nDeviceID, int iState) { this.nDeviceID = nDeviceID; this.iState = iState; }
-    }
-
-    public class _DFR60Events_OnPhoneRingEvent
-    {
-        public short nDeviceID;
-        public _DFR60Events_OnPhoneRingEvent(short nDeviceID) { this.nDeviceID = nDeviceID; }
-    }
-
-    public class _DFR60Events_OnDeviceDetectEvent
-    {
-        public int lDeviceID; public short nAdded;
-        public _DFR60Events_OnDeviceDetectEvent(int lDeviceID, short nAdded) { this.lDeviceID = lDeviceID; this.nAdded = nAdded; }
-    }
-
-    public class _DFR60Events_OnPhoneErrorEvent
-    {
-        public short nDeviceID; public int lResult; public string strReason;
-        public _DFR60Events_OnPhoneErrorEvent(short nDeviceID, int lResult, string strReason) { this.nDeviceID = nDeviceID; this.lResult = lResult; this.strReason = strReason; }
-    }
+    public class _DFR60Events_OnPhoneKeyPressEvent { }
+    public class _DFR60Events_OnPhoneSignalingEvent { }
+    public class _DFR60Events_OnPhoneStateEvent { }
+    public class _DFR60Events_OnPhoneRingEvent { }
+    public class _DFR60Events_OnDeviceDetectEvent { }
+    public class _DFR60Events_OnPhoneErrorEvent { }
 }

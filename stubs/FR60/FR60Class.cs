@@ -15,7 +15,7 @@ using System.Threading;
 
 namespace FR60Lib
 {
-    public class FR60Class : _DFR60, IConnectionPointContainer, IDisposable
+    public class FR60Class : IConnectionPointContainer, IDisposable
     {
         private readonly FR60ConnectionPoint m_Point;
         private readonly object m_Lock = new object();

@@ -70,7 +70,7 @@ namespace MemberServiceStub
         }
 
         /// <summary>
-        /// 按完整号码（手机或固话）查会员：表 MemberInfo（0 或 1 行）和该号码的通话记录表 CallHistory（新的在前）
+        /// 按完整号码（手机或固话）查该门店可见的会员（见 Members）：表 MemberInfo（0 或 1 行）和该号码的通话记录表 CallHistory（新的在前）
         /// </summary>
         public DataSet GetMemberInfoByPhoneNo(string strAppKey, string strCompanyNo, string strOperatorNo, string strOperatorPassword, string strPhoneNo, string strStoreId, string strDesKey)
         {
@@ -78,7 +78,7 @@ namespace MemberServiceStub
             {
                 string phone = Decrypt(strPhoneNo, strDesKey);
                 DataSet result = new DataSet("MemberInfoByPhoneNo");
-                result.Tables.Add(Copy("Member", "MemberInfo", Rows("Member", op).Where(r => Equals(r["Mobile_No"], phone) || Equals(r["Tel"], phone)).Take(1)));
+                result.Tables.Add(Copy("Member", "MemberInfo", Members(op, Decrypt(strStoreId, strDesKey)).Where(r => Equals(r["Mobile_No"], phone) || Equals(r["Tel"], phone)).Take(1)));
                 result.Tables.Add(Copy("CallHistory", "CallHistory", Rows("CallHistory", op).Where(r => Equals(r["Phone_No"], phone))
                     .OrderByDescending(r => r["Call_Start_Time"] as DateTime? ?? DateTime.MinValue)));
                 return result;
@@ -86,7 +86,7 @@ namespace MemberServiceStub
         }
 
         /// <summary>
-        /// 按号码、姓名或客户编号的一部分查会员
+        /// 按号码、姓名或客户编号的一部分查该门店可见的会员
         /// </summary>
         public DataTable GetMemberInfoByNo(string strAppKey, string strCompanyNo, string strOperatorNo, string strOperatorPassword, string strSearchValue, string strStoreId, string strDesKey)
         {
@@ -94,7 +94,7 @@ namespace MemberServiceStub
             {
                 string value = Decrypt(strSearchValue, strDesKey);
                 string[] columns = { "Member_No", "Member_Name", "Mobile_No", "Tel" };
-                return Copy("Member", "MemberInfo", Rows("Member", op).Where(r => value != "" && columns.Any(c => (r[c] as string ?? "").Contains(value))), columns);
+                return Copy("Member", "MemberInfo", Members(op, Decrypt(strStoreId, strDesKey)).Where(r => value != "" && columns.Any(c => (r[c] as string ?? "").Contains(value))), columns);
             });
         }
 
@@ -207,6 +207,14 @@ namespace MemberServiceStub
         private IEnumerable<DataRow> Rows(string table, DataRow owner)
         {
             return data.Tables[table].Rows.Cast<DataRow>().Where(r => Equals(r["Company_ID"], owner["Company_ID"]));
+        }
+
+        /// <summary>
+        /// 操作员企业中 storeId 门店的会员，以及共享会员信息（IS_Share_Member_Info 为 1）的会员
+        /// </summary>
+        private IEnumerable<DataRow> Members(DataRow op, string storeId)
+        {
+            return Rows("Member", op).Where(r => r["Store_ID"].ToString() == storeId || Equals(r["IS_Share_Member_Info"], 1));
         }
 
         /// <summary>

@@ -2,7 +2,6 @@
 // a plain HttpListener (Debian's xsp4 does not run under this Mono).
 using System;
 using System.Collections.Concurrent;
-using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Reflection;
@@ -17,7 +16,7 @@ namespace MemberServiceStub
     /// <summary>
     /// 在 http://127.0.0.1:端口/MemberService.asmx 上应答 SOAP 1.1（document/literal/wrapped，命名空间 http://tempuri.org/）：
     /// 按 Body 的第一个元素名找 MemberServiceImpl 的方法，按参数名反序列化各参数，调用后写回 XxxResponse/XxxResult；
-    /// 出错时答 HTTP 500 和 SOAP Fault。端口取命令行中的数字，否则取 App.config 的 Port（默认 8090）。
+    /// 出错时答 HTTP 500 和 SOAP Fault。端口取命令行中的数字（默认 8090），数据取 exe 旁的 seed.xml。
     /// </summary>
     public static class Program
     {
@@ -28,17 +27,12 @@ namespace MemberServiceStub
 
         public static void Main(string[] args)
         {
-            int port;
-            if (!int.TryParse(ConfigurationManager.AppSettings["Port"], out port))
-            {
-                port = 8090;
-            }
+            int port = 8090;
             foreach (string arg in args)
             {
                 int.TryParse(arg, out port);
             }
-            string seedFile = ConfigurationManager.AppSettings["SeedFile"] ?? "seed.xml";
-            service = new MemberServiceImpl(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, seedFile));
+            service = new MemberServiceImpl(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.xml"));
 
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
@@ -58,11 +52,6 @@ namespace MemberServiceStub
         {
             try
             {
-                if (context.Request.HttpMethod != "POST")
-                {
-                    Send(context, 200, "text/plain; charset=utf-8", Encoding.UTF8.GetBytes("MemberService stand-in: POST SOAP 1.1 requests here.\n"));
-                    return;
-                }
                 XmlDocument request = new XmlDocument();
                 request.Load(context.Request.InputStream);
                 XmlElement body = request.DocumentElement["Body", SoapNs];

@@ -184,7 +184,7 @@ namespace NetCallCenter.Tests
 
                 Session.Click(call, "btnCreateMember");
                 Gui.WaitForMessage("请选择店铺。");
-                Gui.Get<ComboBoxEdit>(call, "cmbStoreList").SelectedIndex = 1;
+                Gui.Get<ComboBoxEdit>(call, "cmbStoreList").SelectedIndex = 0;
                 Gui.Get<ComboBoxEdit>(call, "cmbMemberGrade").SelectedIndex = -1;
                 Session.Click(call, "btnCreateMember");
                 Gui.WaitForMessage("请选择会员等级！");
@@ -220,7 +220,7 @@ namespace NetCallCenter.Tests
 
                 Dial(call, phone);
                 Gui.WaitFor(() => Text(call, "txtMemberName") == "钱七七");
-                Assert.Equal("东城分店", Text(call, "cmbStoreList"));
+                Assert.Equal("总店", Text(call, "cmbStoreList"));
                 Assert.Equal("金卡会员", Text(call, "cmbMemberGrade"));
                 Assert.Equal("50", Text(call, "txtBonus"));
                 HangUp(call);
@@ -246,12 +246,15 @@ namespace NetCallCenter.Tests
                 Session.Click(search, "btnSearch");
                 Assert.Equal("请输入电话号码/客户编号/客户姓名。", Gui.Get<LabelControl>(search, "lblMsg").Text);
 
+                GridColumn name = Gui.Get<GridColumn>(search, "gridColMemberName");
                 searchValue.Text = "M000";
                 Session.Click(search, "btnSearch");
-                Gui.WaitFor(() => results.RowCount == 4);
+                Gui.WaitFor(() => results.RowCount > 0);
+                // 李四 (M0002) belongs to 东城分店, which does not share its members with the operator's 总店.
+                Assert.Equal(new[] { "张三", "王五", "赵六" }, Enumerable.Range(0, results.RowCount).Select(i => results.GetRowCellDisplayText(i, name)));
                 searchValue.Text = "张三";
                 Gui.PressKey(searchValue, Keys.Return);
-                Gui.WaitFor(() => results.RowCount == 1 && results.GetRowCellDisplayText(0, Gui.Get<GridColumn>(search, "gridColMemberName")) == "张三");
+                Gui.WaitFor(() => results.RowCount == 1 && results.GetRowCellDisplayText(0, name) == "张三");
                 Assert.True(Gui.Get<SimpleButton>(call, "btnCallStart").Enabled);
                 Assert.False(Gui.Get<Timer>(call, "timerCallConter").Enabled);
 
