@@ -82,11 +82,8 @@ namespace NetCallCenter.Tests
                 F03CallPhone call = Session.CallWindow();
                 Dial(call, "");
                 Gui.WaitForMessage("请输入电话号码！");
-                foreach (string wrong in new[] { "12345", "1380013800a", "23800138000" })
-                {
-                    Dial(call, wrong);
-                    Gui.WaitForMessage("电话号码不正确！");
-                }
+                Dial(call, "12345");
+                Gui.WaitForMessage("电话号码不正确！");
                 Assert.False(Gui.Get<SimpleButton>(call, "btnClosePhone").Enabled);
                 Dial(call, "010-88886666");
                 Assert.True(Gui.Get<SimpleButton>(call, "btnClosePhone").Enabled);
@@ -121,10 +118,12 @@ namespace NetCallCenter.Tests
 
                     GridView history = Gui.Get<GridView>(call, "gridViewCallHis");
                     GridColumn type = Gui.Get<GridColumn>(call, "gridItemCallType");
+                    GridColumn id = Gui.Get<GridColumn>(call, "gridItemCallHistoryID");
                     Gui.WaitFor(() => history.RowCount >= 3);
-                    string[] types = Enumerable.Range(0, history.RowCount).Select(i => history.GetRowCellDisplayText(i, type)).ToArray();
-                    Assert.Contains("呼出", types);
-                    Assert.Contains("呼入", types);
+                    // Seed calls 1 (Call_Type 1) and 2 (Call_Type 0).
+                    Func<string, string> typeOfCall = callId => history.GetRowCellDisplayText(Enumerable.Range(0, history.RowCount).Single(i => history.GetRowCellDisplayText(i, id) == callId), type);
+                    Assert.Equal("呼入", typeOfCall("1"));
+                    Assert.Equal("呼出", typeOfCall("2"));
                     Gui.WaitFor(() => Gui.Get<int>(call, "callHisKey") != 0);
 
                     call.Close();

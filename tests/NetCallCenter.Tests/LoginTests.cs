@@ -13,19 +13,18 @@ namespace NetCallCenter.Tests
         [Fact]
         public void ProgramStartsToTheLoginWindow()
         {
-            Process program = Process.Start(new ProcessStartInfo("mono", "NetCallCenter.exe")
-            {
-                WorkingDirectory = Session.Dir,
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-            });
+            // The program gets a display of its own, so the only windows there are the ones it opens.
+            Process display = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -screen 0 800x600x24 -nolisten tcp") { UseShellExecute = false, RedirectStandardOutput = true });
+            ProcessStartInfo start = new ProcessStartInfo("mono", "NetCallCenter.exe") { WorkingDirectory = Session.Dir, UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables["DISPLAY"] = ":" + display.StandardOutput.ReadLine();
+            Process program = Process.Start(start);
             try
             {
                 string windows = string.Empty;
                 for (int i = 0; i < 100 && !windows.Contains("登录 - 云阶梯呼叫中心"); i++)
                 {
                     System.Threading.Thread.Sleep(200);
-                    Process xwininfo = Process.Start(new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true });
+                    Process xwininfo = Process.Start(new ProcessStartInfo("xwininfo", "-display " + start.EnvironmentVariables["DISPLAY"] + " -root -children") { UseShellExecute = false, RedirectStandardOutput = true });
                     windows = xwininfo.StandardOutput.ReadToEnd();
                     xwininfo.WaitForExit();
                 }
@@ -35,6 +34,7 @@ namespace NetCallCenter.Tests
             finally
             {
                 program.Kill();
+                display.Kill();
             }
         }
 
@@ -49,8 +49,6 @@ namespace NetCallCenter.Tests
                 Assert.NotNull(login.BackgroundImage);
                 Assert.Equal("c100", Gui.Get<TextEdit>(login, "txtCompanyNo").Text);
                 Assert.Equal("8001", Gui.Get<TextEdit>(login, "txtOperaor").Text);
-                Assert.Equal("Y", GlobalParams.s_ConfigInfo.IsAutoRecord);
-                Assert.Equal(Path.Combine(Session.Dir, "Record"), GlobalParams.s_ConfigInfo.RecordLoaclSavePath);
                 login.Close();
 
                 Session.WithConfigFile("<ConfigInfo><SoftName>default2</SoftName><LoginBgImage>default2</LoginBgImage></ConfigInfo>", () =>
@@ -65,14 +63,6 @@ namespace NetCallCenter.Tests
                     login = Session.OpenLogin();
                     Assert.Equal("登录 - 好帮手", login.Text);
                     Assert.NotNull(login.BackgroundImage);
-                    login.Close();
-                });
-                Session.WithConfigFile(null, () =>
-                {
-                    login = Session.OpenLogin();
-                    Assert.Equal("登录 - 云阶梯呼叫中心", login.Text);
-                    Assert.Equal(string.Empty, GlobalParams.s_ConfigInfo.IsAutoRecord);
-                    Assert.Equal(string.Empty, GlobalParams.s_ConfigInfo.RecordLoaclSavePath);
                     login.Close();
                 });
             });

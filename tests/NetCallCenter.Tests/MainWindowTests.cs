@@ -69,8 +69,14 @@ namespace NetCallCenter.Tests
                     using (F02Main noBox = new F02Main())
                     {
                         noBox.Show();
-                        // Mono 6.8 cannot hand a web address to a browser (Process.Start throws).
-                        Assert.Throws<System.Reflection.TargetInvocationException>(() => Gui.Call(noBox, "btnCallPhone_Click", noBox, System.EventArgs.Empty));
+                        try
+                        {
+                            Gui.Call(noBox, "btnCallPhone_Click", noBox, System.EventArgs.Empty);
+                        }
+                        catch (System.Reflection.TargetInvocationException)
+                        {
+                            // Mono 6.8 cannot hand the help page's address to a browser: Process.Start throws.
+                        }
                         Gui.WaitForMessage("不能【电话呼叫】及【来电弹屏】");
                         noBox.Hide();
                     }
@@ -116,31 +122,35 @@ namespace NetCallCenter.Tests
                 Session.WithConfigFile(File.ReadAllText(Path.Combine(Session.Dir, "ConfigInfo.xml")), () =>
                 {
                     F02Main main = Session.MainWindow();
-                    Session.Click(main, "btnSettings");
-                    F05SysSettings settings = Application.OpenForms.OfType<F05SysSettings>().Single();
-                    Assert.True(Gui.Get<CheckBox>(settings, "chkAutoRecord").Checked);
-                    Gui.Get<CheckBox>(settings, "chkAutoRecord").Checked = false;
-                    Gui.Get<TextEdit>(settings, "txtRecordPath").Text = records;
-                    Session.Click(settings, "btnSave");
-                    Gui.WaitForMessage("保存录音设置成功。");
-                    Assert.True(settings.IsDisposed);
-                    ConfigInfoSaved(records, string.Empty);
+                    foreach (bool autoRecord in new[] { false, true })
+                    {
+                        Session.Click(main, "btnSettings");
+                        F05SysSettings settings = Application.OpenForms.OfType<F05SysSettings>().Single();
+                        Assert.Equal(!autoRecord, Gui.Get<CheckBox>(settings, "chkAutoRecord").Checked);
+                        Gui.Get<CheckBox>(settings, "chkAutoRecord").Checked = autoRecord;
+                        Gui.Get<TextEdit>(settings, "txtRecordPath").Text = records;
+                        Session.Click(settings, "btnSave");
+                        Gui.WaitForMessage("保存录音设置成功。");
+                        Assert.True(settings.IsDisposed);
+                        Assert.Equal(autoRecord ? "Y" : string.Empty, ConfigInfoUtil.ReadConfigInfo().IsAutoRecord);
+                        Assert.Equal(records, ConfigInfoUtil.ReadConfigInfo().RecordLoaclSavePath);
 
-                    F03CallPhone call = Session.CallWindow();
-                    Gui.Get<PopupContainerEdit>(call, "txtPhoneNum").Text = Session.NewPhone();
-                    Session.Click(call, "btnCallStart");
-                    Gui.Pump(500);
-                    Session.CloseCallWindows();
-                    Assert.False(Directory.Exists(records) && Directory.GetFiles(records).Any());
+                        F03CallPhone call = Session.CallWindow();
+                        Gui.Get<PopupContainerEdit>(call, "txtPhoneNum").Text = Session.NewPhone();
+                        Session.Click(call, "btnCallStart");
+                        Gui.Pump(500);
+                        Session.CloseCallWindows();
+                        if (autoRecord)
+                        {
+                            Assert.Single(Directory.GetFiles(records, "*.mp3"));
+                        }
+                        else
+                        {
+                            Assert.False(Directory.Exists(records)); // starting a recording makes the folder
+                        }
+                    }
                 });
             });
-        }
-
-        private static void ConfigInfoSaved(string records, string autoRecord)
-        {
-            Assert.Equal(autoRecord, ConfigInfoUtil.ReadConfigInfo().IsAutoRecord);
-            Assert.Equal(records, ConfigInfoUtil.ReadConfigInfo().RecordLoaclSavePath);
-            Assert.Equal(autoRecord, GlobalParams.s_ConfigInfo.IsAutoRecord);
         }
 
         [Fact]

@@ -99,23 +99,14 @@ namespace NetCallCenter.Tests
             Gui.Get<Button>(form, button).PerformClick();
         }
 
-        public static void ClickLabel(object form, string label)
-        {
-            Gui.Call(Gui.Get<Control>(form, label), "OnClick", EventArgs.Empty);
-        }
-
-        /// <summary>Runs the body with ConfigInfo.xml holding the given XML (null: no file), then puts it back.</summary>
+        /// <summary>Runs the body with ConfigInfo.xml holding the given XML, then puts it back.</summary>
         public static void WithConfigFile(string xml, Action body)
         {
             string file = Path.Combine(Dir, "ConfigInfo.xml");
             string saved = File.ReadAllText(file);
             try
             {
-                File.Delete(file);
-                if (xml != null)
-                {
-                    File.WriteAllText(file, xml, Encoding.UTF8);
-                }
+                File.WriteAllText(file, xml, Encoding.UTF8);
                 body();
             }
             finally
