@@ -173,7 +173,8 @@ namespace DevExpress.XtraEditors
             m_PopupForm.Show(form);
         }
 
-        public void ClosePopup() { m_PopupForm?.Hide(); }
+        /// <summary>Hides the popup and gives the focus back to the edit.</summary>
+        public void ClosePopup() { m_PopupForm?.Hide(); Focus(); }
     }
 
     /// <summary>
