@@ -604,8 +604,26 @@ namespace FR60Lib
 		
 		public void Dispose()
 		{
-			// Only finalization is suppressed here; advised sinks stay attached until each handler
-			// is removed.
+			// Detaches the sinks still advised and releases the connection point, as removing the
+			// last handler does.
+			Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (_DFR60Events_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
