@@ -243,6 +243,11 @@ namespace NetCallCenter
         {
             try
             {
+                //获取登录用户信息失败时，按登录失败处理
+                if (e.Error != null)
+                {
+                    throw e.Error;
+                }
                 GlobalParams.s_frmLogin.txtPassword.Text = string.Empty;
                 GlobalParams.s_frmLogin.btnLogin.Enabled = true;
                 GlobalParams.s_frmLogin.btnLogin.Text = "登录";

@@ -186,7 +186,7 @@ namespace NetCallCenter
             swMemberService.GetMemberInfoByPhoneNoCompleted += new GetMemberInfoByPhoneNoCompletedEventHandler(swMemberService_GetMemberInfoByPhoneNoCompleted);
             SaveBtn = 1;
             callHisKey = 0;
-            storeID = 0;
+            storeID = GlobalParams.CurrentOperator.Store_ID;
             lblCurrentCallStartTime.Text = nowTime.ToLongTimeString() ;
             btnClosePhone.Enabled = true;
             txtComment.Focus();
@@ -197,7 +197,11 @@ namespace NetCallCenter
         /// </summary>
         void swMemberService_GetMemberInfoByPhoneNoCompleted(object sender, GetMemberInfoByPhoneNoCompletedEventArgs e)
         {
-            DataSet ds = e.Result;
+            if (e.Error != null)
+            {
+                this.ShowWarnMsgBox("查询客户信息失败，请确认网络是否连接正常。");
+            }
+            DataSet ds = e.Error == null ? e.Result : null;
             if (ds != null)
             {
                 //获取会员信息
@@ -436,7 +440,7 @@ namespace NetCallCenter
 
             if (!string.IsNullOrEmpty(txtEmail.Text))
             {
-                Regex r = new Regex(@"\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
+                Regex r = new Regex(@"^\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$");
                 if (!r.IsMatch(txtEmail.Text.Trim()))
                 {
                     ShowWarnMsgBox("电子邮件格式不正确！");
@@ -494,7 +498,7 @@ namespace NetCallCenter
         /// </summary>
         void swMemberService_UpdateMemberInfoCompleted(object sender, UpdateMemberInfoCompletedEventArgs e)
         {
-            WebServiceResult result = e.Result;
+            WebServiceResult result = e.Error == null ? e.Result : new WebServiceResult { Code = "-1", Message = "保存会员信息失败，请确认网络是否连接正常。" };
             if (!"0".Equals(result.Code))
             {
                 this.ShowWarnMsgBox(result.Message);
@@ -508,7 +512,7 @@ namespace NetCallCenter
 
         private void swMemberService_AddMemberCompleted(object sender, AddMemberCompletedEventArgs e)
         {
-            WebServiceResult result = e.Result;
+            WebServiceResult result = e.Error == null ? e.Result : new WebServiceResult { Code = "-1", Message = "新建会员失败，请确认网络是否连接正常。" };
             if (!"0".Equals(result.Code))
             {
                 this.ShowWarnMsgBox(result.Message);
@@ -735,11 +739,12 @@ namespace NetCallCenter
             else
             {
                 callHis.Store_ID = storeID;
-                if (callHis.Call_End_Time.Equals(DateTime.MinValue))
+                if (flg == 0 && callHis.Call_End_Time.Equals(DateTime.MinValue))
                 {
-                    callHis.Call_End_Time = endTime;//通话结束时间
+                    callHis.Call_End_Time = endTime;//挂机时（flg 为 0）记录通话结束时间
                 }
-                TimeSpan time = endTime - nowTime;
+                //通话中按结束时间计算到此刻，挂机后保持挂机时的通话时长
+                TimeSpan time = (callHis.Call_End_Time.Equals(DateTime.MinValue) ? endTime : callHis.Call_End_Time) - nowTime;
                 callHis.Call_Length = Convert.ToInt32(time.TotalSeconds);
                 callHis.Comment = comment;
                 callHis.Update_DateTime = endTime;//最后更新时间
@@ -771,7 +776,7 @@ namespace NetCallCenter
         /// </summary>
         void swMemberService_UpdateCallHistoryCompleted(object sender, UpdateCallHistoryCompletedEventArgs e)
         {
-            WebServiceResult result = e.Result;
+            WebServiceResult result = e.Error == null ? e.Result : new WebServiceResult { Code = "-1", Message = "保存通话记录失败，请确认网络是否连接正常。" };
             if (!"0".Equals(result.Code))
             {
                 this.ShowWarnMsgBox(result.Message);
@@ -790,7 +795,7 @@ namespace NetCallCenter
         /// </summary>
         void swMemberService_AddCallHistoryCompleted(object sender, AddCallHistoryCompletedEventArgs e)
         {
-            WebServiceResult result = e.Result;
+            WebServiceResult result = e.Error == null ? e.Result : new WebServiceResult { Code = "-1", Message = "保存通话记录失败，请确认网络是否连接正常。" };
             if (!"0".Equals(result.Code))
             {
                 this.ShowWarnMsgBox(result.Message);
@@ -1031,7 +1036,7 @@ namespace NetCallCenter
         private bool CheckPhone()
         {
             string telephone = txtMobilePhone.Text;
-            string pattern = @"^[1]+[3,5,8]+\d{9}";
+            string pattern = @"^1[358]\d{9}$";
             Regex regex = new Regex(pattern);
             if (!string.IsNullOrEmpty(telephone) && !regex.IsMatch(telephone))
             {

@@ -52,6 +52,11 @@ namespace NetCallCenter
         /// </summary>
         void swMemberService_GetMemberInfoByPhoneNoCompleted(object sender, GetMemberInfoByPhoneNoCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                lblMemberInfo.Text = "查询客户信息失败，请确认网络是否连接正常。";
+                return;
+            }
             DataSet ds = e.Result;
             DataTable dt = ds == null ? null : ds.Tables["MemberInfo"];
             if (dt == null || dt.Rows.Count == 0)

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -87,6 +88,19 @@ namespace NetCallCenter.Tests
                 Assert.False(Gui.Get<SimpleButton>(call, "btnClosePhone").Enabled);
                 Dial(call, "010-88886666");
                 Assert.True(Gui.Get<SimpleButton>(call, "btnClosePhone").Enabled);
+                Gui.WaitFor(() => Gui.Get<int>(call, "callHisKey") != 0);
+                int callHisKey = Gui.Get<int>(call, "callHisKey");
+                HangUp(call);
+                // A new customer's call record keeps the operator's store.
+                Gui.WaitFor(() => ServerCallRecord("010-88886666", callHisKey)["Call_End_Time"] != DBNull.Value);
+                Assert.Equal(GlobalParams.CurrentOperator.Store_ID, Convert.ToInt32(ServerCallRecord("010-88886666", callHisKey)["Store_ID"]));
+
+                Session.WithServiceDropping("GetMemberInfoByPhoneNo", () =>
+                {
+                    Dial(call, Session.MemberPhone);
+                    Gui.WaitForMessage("查询客户信息失败，请确认网络是否连接正常。");
+                });
+                Assert.Equal("与 " + Session.MemberPhone + " 通话中...", Text(call, "lblCallState"));
                 HangUp(call);
 
                 Gui.Get<PopupContainerEdit>(call, "txtPhoneNum").Text = string.Empty;
@@ -103,6 +117,7 @@ namespace NetCallCenter.Tests
         {
             Gui.Run(() =>
             {
+                Session.MainWindow(); // logging in reads ConfigInfo anew
                 string records = Path.Combine(Path.GetTempPath(), "ncc-records-" + Guid.NewGuid().ToString("N"));
                 string savedPath = GlobalParams.s_ConfigInfo.RecordLoaclSavePath;
                 GlobalParams.s_ConfigInfo.RecordLoaclSavePath = records;
@@ -130,6 +145,9 @@ namespace NetCallCenter.Tests
                     Gui.WaitForMessage("电话正在通话中，请挂机后再关闭本窗口。");
                     Assert.True(Session.IsOpen(call));
 
+                    // A note saved mid-call does not end the call.
+                    Session.Click(call, "btnSaveRecord");
+                    Gui.WaitForMessage("保存通话记录成功。");
                     Gui.Pump(1200);
                     Gui.Get<MemoEdit>(call, "txtComment").Text = "客户要求回电";
                     HangUp(call);
@@ -140,14 +158,19 @@ namespace NetCallCenter.Tests
                     Assert.True(Gui.Get<SimpleButton>(call, "btnCallStart").Enabled);
 
                     int callHisKey = Gui.Get<int>(call, "callHisKey");
-                    Gui.WaitFor(() => ServerCallRecord(callHisKey)["Comment"].ToString() == "客户要求回电");
-                    Assert.True(Convert.ToInt32(ServerCallRecord(callHisKey)["Call_Length"]) >= 1);
-                    Assert.NotEqual(DBNull.Value, ServerCallRecord(callHisKey)["Call_End_Time"]);
+                    Gui.WaitFor(() => ServerCallRecord(Session.MemberPhone, callHisKey)["Comment"].ToString() == "客户要求回电");
+                    DataRow record = ServerCallRecord(Session.MemberPhone, callHisKey);
+                    int length = Convert.ToInt32(record["Call_Length"]);
+                    Assert.True(length >= 1);
+                    Assert.Equal(length, Convert.ToInt32(((DateTime)record["Call_End_Time"] - (DateTime)record["Call_Start_Time"]).TotalSeconds));
 
+                    // A note saved after the hang-up keeps the call's length.
+                    Gui.Pump(1200);
                     Gui.Get<MemoEdit>(call, "txtComment").Text = "已回电";
                     Session.Click(call, "btnSaveRecord");
                     Gui.WaitForMessage("保存通话记录成功。");
-                    Assert.Equal("已回电", ServerCallRecord(callHisKey)["Comment"]);
+                    Assert.Equal("已回电", ServerCallRecord(Session.MemberPhone, callHisKey)["Comment"]);
+                    Assert.Equal(length, Convert.ToInt32(ServerCallRecord(Session.MemberPhone, callHisKey)["Call_Length"]));
                     call.Close();
                 }
                 finally
@@ -158,13 +181,13 @@ namespace NetCallCenter.Tests
         }
 
         /// <summary>The call record as the service now holds it, read the way the forms read it.</summary>
-        private static DataRow ServerCallRecord(int callHistoryId)
+        private static DataRow ServerCallRecord(string phone, int callHistoryId)
         {
             string key = GlobalParams.s_strDesKey;
             DataSet ds = new MemberService.MemberService().GetMemberInfoByPhoneNo(
                 StringUtil.EncryptString(GlobalParams.s_strAppKey, key), StringUtil.EncryptString(Session.CompanyNo, key),
                 StringUtil.EncryptString(Session.OperatorNo, key), StringUtil.EncryptString(StringUtil.Encrypt(Session.Password), key),
-                StringUtil.EncryptString(Session.MemberPhone, key), StringUtil.EncryptString("1", key), key);
+                StringUtil.EncryptString(phone, key), StringUtil.EncryptString("1", key), key);
             return ds.Tables["CallHistory"].Select("Call_History_ID = " + callHistoryId).Single();
         }
 
@@ -209,6 +232,12 @@ namespace NetCallCenter.Tests
                 Gui.WaitForMessage("固定电话必须为数字。");
                 Gui.Get<TextEdit>(call, "txtPhone").Text = string.Empty;
                 Gui.Get<TextEdit>(call, "txtMemberName").Text = "钱七";
+                Session.WithServiceDropping("AddMember", () =>
+                {
+                    Session.Click(call, "btnCreateMember");
+                    Gui.WaitForMessage("新建会员失败，请确认网络是否连接正常。");
+                });
+                Assert.True(Gui.Get<SimpleButton>(call, "btnCreateMember").Enabled);
                 Session.Click(call, "btnCreateMember");
                 Gui.WaitForMessage("新建会员成功！");
                 Assert.NotEqual(0, Gui.Get<int>(call, "memberKey"));
@@ -245,8 +274,14 @@ namespace NetCallCenter.Tests
                 Session.Click(search, "btnSearch");
                 Assert.Equal("请输入电话号码/客户编号/客户姓名。", Gui.Get<LabelControl>(search, "lblMsg").Text);
 
-                GridColumn name = Gui.Get<GridColumn>(search, "gridColMemberName");
                 searchValue.Text = "M000";
+                Session.WithServiceDropping("GetMemberInfoByNo", () =>
+                {
+                    Session.Click(search, "btnSearch");
+                    Gui.WaitFor(() => Gui.Get<LabelControl>(search, "lblMsg").Text == "查询失败，请确认网络是否连接正常。");
+                });
+
+                GridColumn name = Gui.Get<GridColumn>(search, "gridColMemberName");
                 Session.Click(search, "btnSearch");
                 Gui.WaitFor(() => results.RowCount > 0);
                 // 李四 (M0002) belongs to 东城分店, which does not share its members with the operator's 总店.
@@ -273,11 +308,13 @@ namespace NetCallCenter.Tests
                 MemberLogic logic = new MemberLogic();
                 Assert.Null(logic.GetMemberInfoByPhone(string.Empty));
                 MemberInfo member = logic.GetMemberInfoByPhone(Session.MemberPhone);
-                Gui.WaitFor(() => member.Member_Name == "张三");
+                Assert.Equal("张三", member.Member_Name);
                 Assert.Equal("M0001", member.Member_No);
                 Assert.Equal(2, member.Member_Grade_ID);
                 Assert.Same(member, logic.GetMemberInfoByPhone("13700137000"));
-                Gui.WaitFor(() => member.Member_Name == "赵六");
+                Assert.Equal("赵六", member.Member_Name);
+                Assert.Null(logic.GetMemberInfoByPhone(Session.NewPhone()));
+                Session.WithServiceDropping("GetMemberInfoByPhoneNo", () => Assert.Throws<WebException>(() => logic.GetMemberInfoByPhone(Session.MemberPhone)));
             });
         }
     }

@@ -131,6 +131,15 @@ namespace NetCallCenter.Tests
 
                     GlobalParams.s_frmF02Main.Close();
                     Assert.True(login.Visible);
+
+                    // The network fails after the login is accepted: the login window stays and says so.
+                    Session.WithServiceDropping("GetOperator", () =>
+                    {
+                        Session.LogInWith(login, "c100", "8001", "123456");
+                        Gui.WaitForMessage("登录失败，请确认网络是否连接正常。");
+                    });
+                    Assert.False(Session.IsOpen(GlobalParams.s_frmF02Main));
+                    Assert.True(login.Visible);
                 }
                 finally
                 {

@@ -106,6 +106,11 @@ namespace NetCallCenter.Tests
                 Gui.WaitFor(() => Gui.Get<LabelControl>(callIn, "lblPhoneNum").Text == stranger);
                 Assert.Same(callIn, GlobalParams.s_frmF04CallIn);
                 Gui.WaitFor(() => info.Text.Contains("新客户"));
+                Session.WithServiceDropping("GetMemberInfoByPhoneNo", () =>
+                {
+                    Session.PhoneLine(Session.MemberPhone);
+                    Gui.WaitFor(() => info.Text == "查询客户信息失败，请确认网络是否连接正常。");
+                });
 
                 Session.PhoneLine("KEY");
                 Gui.WaitFor(() => !GlobalParams.s_bIsCallIning);

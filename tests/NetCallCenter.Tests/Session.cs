@@ -2,9 +2,12 @@ using System;
 using System.Collections.Specialized;
 using System.Configuration;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using NetCallCenter.Common;
@@ -131,6 +134,71 @@ namespace NetCallCenter.Tests
             finally
             {
                 settings.Set(key, saved);
+            }
+        }
+
+        /// <summary>
+        /// Runs the body with the program's service address pointed at a relay to the service that
+        /// drops the connection of each request to the named web method, as a failing network does.
+        /// </summary>
+        public static void WithServiceDropping(string method, Action body)
+        {
+            const string name = "NetCallCenter_MemberService_MemberService";
+            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(F01Login).Assembly.GetType("NetCallCenter.Properties.Settings").GetProperty("Default").GetValue(null, null);
+            string saved = (string)settings[name];
+            Uri service = new Uri(saved);
+            TcpListener relay = new TcpListener(IPAddress.Loopback, 0);
+            relay.Start();
+            new Thread(() => Relay(relay, service, method)) { IsBackground = true }.Start();
+            settings[name] = "http://127.0.0.1:" + ((IPEndPoint)relay.LocalEndpoint).Port + service.PathAndQuery;
+            try
+            {
+                body();
+            }
+            finally
+            {
+                settings[name] = saved;
+                relay.Stop();
+            }
+        }
+
+        private static void Relay(TcpListener relay, Uri service, string method)
+        {
+            try
+            {
+                while (true)
+                {
+                    using (TcpClient client = relay.AcceptTcpClient())
+                    {
+                        NetworkStream stream = client.GetStream();
+                        string head = string.Empty;
+                        while (!head.EndsWith("\r\n\r\n"))
+                        {
+                            head += (char)stream.ReadByte();
+                        }
+                        byte[] content = new byte[int.Parse(Regex.Match(head, @"Content-Length: (\d+)", RegexOptions.IgnoreCase).Groups[1].Value)];
+                        int read = 0;
+                        while (read < content.Length)
+                        {
+                            read += stream.Read(content, read, content.Length - read);
+                        }
+                        if (head.Contains("/" + method + "\""))
+                        {
+                            continue;
+                        }
+                        using (TcpClient upstream = new TcpClient(service.Host, service.Port))
+                        {
+                            byte[] request = Encoding.ASCII.GetBytes(head);
+                            upstream.GetStream().Write(request, 0, request.Length);
+                            upstream.GetStream().Write(content, 0, content.Length);
+                            upstream.GetStream().CopyTo(stream);
+                        }
+                    }
+                }
+            }
+            catch (SocketException)
+            {
+                // the relay was stopped
             }
         }
 

@@ -6,8 +6,9 @@ namespace NetCallCenter.Logic
     public class MemberLogic
     {
         /// <summary>
-        /// Returns null for a null or empty number. Otherwise it returns the shared msMember
-        /// instance, which the completion handler fills in only when the service answers.
+        /// Returns null for a null or empty number and for a number that no member has. Otherwise
+        /// it returns the shared msMember instance, filled from the service's answer. A failed
+        /// service call throws to the caller.
         /// </summary>
         public MemberInfo GetMemberInfoByPhone(string phoneNum)
         {
@@ -16,19 +17,22 @@ namespace NetCallCenter.Logic
                 return null;
             }
             MemberService.MemberService swMemberService = new MemberService.MemberService();
-            swMemberService.GetMemberInfoByPhoneNoAsync("", "c100", "c100", "YOUR_PASSWORD_HASH", phoneNum, "1", "");
-            swMemberService.GetMemberInfoByPhoneNoCompleted += new GetMemberInfoByPhoneNoCompletedEventHandler(swMemberService_GetMemberInfoByPhoneNoCompleted);
+            DataSet ds = swMemberService.GetMemberInfoByPhoneNo("", "c100", "c100", "YOUR_PASSWORD_HASH", phoneNum, "1", "");
+            if (ds.Tables["MemberInfo"].Rows.Count == 0)
+            {
+                return null;
+            }
+            this.SetMemberInfo(ds);
             return this.msMember;
         }
 
         /// <summary>
-        /// Runs when the asynchronous service call finishes. It reads only the first row of the
+        /// Fills msMember from the service's answer. It reads only the first row of the
         /// "MemberInfo" table. The int fields go through Convert.ToInt32, so a DBNull or
         /// non-numeric value throws here.
         /// </summary>
-        void swMemberService_GetMemberInfoByPhoneNoCompleted(object sender, GetMemberInfoByPhoneNoCompletedEventArgs e)
+        void SetMemberInfo(DataSet ds)
         {
-            DataSet ds = e.Result;
             DataTable dtMember = ds.Tables["MemberInfo"];
             this.msMember.Member_ID = Convert.ToInt32(dtMember.Rows[0]["Member_ID"]);
             this.msMember.Company_ID = Convert.ToInt32(dtMember.Rows[0]["Company_ID"]);

@@ -53,6 +53,11 @@ namespace NetCallCenter.MyUserControl
 		}
 		private void WebMemberService_GetMemberInfoByNoCompleted(object sender, NetCallCenter.MemberService.GetMemberInfoByNoCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				this.lblMsg.Text = "查询失败，请确认网络是否连接正常。";
+				return;
+			}
 			System.Data.DataTable dataTable = new System.Data.DataTable();
 			dataTable = e.Result;
 			this.gridControlMemberInfo.DataSource = dataTable;
@@ -62,7 +67,7 @@ namespace NetCallCenter.MyUserControl
 		}
 		private void gridViewMemberInfo_RowCellClick(object sender, global::DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs e)
 		{
-			if (e.Clicks == 2)
+			if (e.Clicks == 2 && (e.Column.FieldName == "Mobile_No" || e.Column.FieldName == "Tel"))
 			{
 				this.m_strSelectedPhoneNum = e.CellValue.ToString();
 			}
