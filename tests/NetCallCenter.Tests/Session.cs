@@ -196,9 +196,9 @@ namespace NetCallCenter.Tests
                     }
                 }
             }
-            catch (SocketException)
+            catch (Exception e) when (e is SocketException || e is ObjectDisposedException || e is InvalidOperationException)
             {
-                // the relay was stopped
+                // the relay was stopped, before or while it waited
             }
         }
 
