@@ -3,6 +3,6 @@
 # is no display). Builds first if needed. Log in as company c100, operator 8001, password 123456.
 set -euo pipefail
 cd "$(dirname "$0")"
-[ -f 002_NetCallCenter/bin/Debug/NetCallCenter.exe ] || dotnet build NetCallCenter.slnx -nologo -v q
-cd 002_NetCallCenter/bin/Debug
+[ -f NetCallCenter/bin/Debug/NetCallCenter.exe ] || dotnet build NetCallCenter.slnx -nologo -v q
+cd NetCallCenter/bin/Debug
 ../../../stubs/run-with-stubs.sh 8090 mono NetCallCenter.exe

@@ -51,17 +51,17 @@ namespace FR60Lib
 				{
 					Init();
 				}
-				_DFR60Events_SinkHelper _DFR60Events_SinkHelper = new _DFR60Events_SinkHelper();
+				_DFR60Events_SinkHelper sinkHelper = new _DFR60Events_SinkHelper();
 				int dwCookie = 0;
 				// Each handler gets its own sink and its own advise cookie. The helper is added to
 				// the list only after Advise returns, so a failed Advise leaves the list
 				// unchanged.
-				m_ConnectionPoint.Advise(_DFR60Events_SinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				// The cookie is kept on the sink because Unadvise needs it to detach exactly this
 				// subscription.
-				_DFR60Events_SinkHelper.m_dwCookie = dwCookie;
-				_DFR60Events_SinkHelper.m_OnPhoneIncomingDelegate = handler;
-				m_aEventSinkHelpers.Add(_DFR60Events_SinkHelper);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnPhoneIncomingDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -81,14 +81,14 @@ namespace FR60Lib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)
 					{
-						_DFR60Events_SinkHelper _DFR60Events_SinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
+						_DFR60Events_SinkHelper sinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
 						// Each sink holds only the one delegate its add method set, so sinks made
 						// for other events have null here and are skipped. Delegate equality
 						// matches the same method on the same target.
-						if (_DFR60Events_SinkHelper.m_OnPhoneIncomingDelegate != null && _DFR60Events_SinkHelper.m_OnPhoneIncomingDelegate.Equals(handler))
+						if (sinkHelper.m_OnPhoneIncomingDelegate != null && sinkHelper.m_OnPhoneIncomingDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(_DFR60Events_SinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							// count was read before RemoveAt, so count <= 1 means the list has
 							// just become empty; the connection point is then released and both
 							// fields are nulled so the next add runs Init again.
@@ -126,12 +126,12 @@ namespace FR60Lib
 				{
 					Init();
 				}
-				_DFR60Events_SinkHelper _DFR60Events_SinkHelper = new _DFR60Events_SinkHelper();
+				_DFR60Events_SinkHelper sinkHelper = new _DFR60Events_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_DFR60Events_SinkHelper, out dwCookie);
-				_DFR60Events_SinkHelper.m_dwCookie = dwCookie;
-				_DFR60Events_SinkHelper.m_OnPhoneKeyPressDelegate = handler;
-				m_aEventSinkHelpers.Add(_DFR60Events_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnPhoneKeyPressDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -152,11 +152,11 @@ namespace FR60Lib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)
 					{
-						_DFR60Events_SinkHelper _DFR60Events_SinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
-						if (_DFR60Events_SinkHelper.m_OnPhoneKeyPressDelegate != null && _DFR60Events_SinkHelper.m_OnPhoneKeyPressDelegate.Equals(handler))
+						_DFR60Events_SinkHelper sinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnPhoneKeyPressDelegate != null && sinkHelper.m_OnPhoneKeyPressDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(_DFR60Events_SinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -186,12 +186,12 @@ namespace FR60Lib
 				{
 					Init();
 				}
-				_DFR60Events_SinkHelper _DFR60Events_SinkHelper = new _DFR60Events_SinkHelper();
+				_DFR60Events_SinkHelper sinkHelper = new _DFR60Events_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_DFR60Events_SinkHelper, out dwCookie);
-				_DFR60Events_SinkHelper.m_dwCookie = dwCookie;
-				_DFR60Events_SinkHelper.m_OnPhoneSignalingDelegate = handler;
-				m_aEventSinkHelpers.Add(_DFR60Events_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnPhoneSignalingDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -212,11 +212,11 @@ namespace FR60Lib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)
 					{
-						_DFR60Events_SinkHelper _DFR60Events_SinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
-						if (_DFR60Events_SinkHelper.m_OnPhoneSignalingDelegate != null && _DFR60Events_SinkHelper.m_OnPhoneSignalingDelegate.Equals(handler))
+						_DFR60Events_SinkHelper sinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnPhoneSignalingDelegate != null && sinkHelper.m_OnPhoneSignalingDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(_DFR60Events_SinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -246,12 +246,12 @@ namespace FR60Lib
 				{
 					Init();
 				}
-				_DFR60Events_SinkHelper _DFR60Events_SinkHelper = new _DFR60Events_SinkHelper();
+				_DFR60Events_SinkHelper sinkHelper = new _DFR60Events_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_DFR60Events_SinkHelper, out dwCookie);
-				_DFR60Events_SinkHelper.m_dwCookie = dwCookie;
-				_DFR60Events_SinkHelper.m_OnPhoneStateDelegate = handler;
-				m_aEventSinkHelpers.Add(_DFR60Events_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnPhoneStateDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -272,11 +272,11 @@ namespace FR60Lib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)
 					{
-						_DFR60Events_SinkHelper _DFR60Events_SinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
-						if (_DFR60Events_SinkHelper.m_OnPhoneStateDelegate != null && _DFR60Events_SinkHelper.m_OnPhoneStateDelegate.Equals(handler))
+						_DFR60Events_SinkHelper sinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnPhoneStateDelegate != null && sinkHelper.m_OnPhoneStateDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(_DFR60Events_SinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -306,12 +306,12 @@ namespace FR60Lib
 				{
 					Init();
 				}
-				_DFR60Events_SinkHelper _DFR60Events_SinkHelper = new _DFR60Events_SinkHelper();
+				_DFR60Events_SinkHelper sinkHelper = new _DFR60Events_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_DFR60Events_SinkHelper, out dwCookie);
-				_DFR60Events_SinkHelper.m_dwCookie = dwCookie;
-				_DFR60Events_SinkHelper.m_OnPhoneRingDelegate = handler;
-				m_aEventSinkHelpers.Add(_DFR60Events_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnPhoneRingDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -332,11 +332,11 @@ namespace FR60Lib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)
 					{
-						_DFR60Events_SinkHelper _DFR60Events_SinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
-						if (_DFR60Events_SinkHelper.m_OnPhoneRingDelegate != null && _DFR60Events_SinkHelper.m_OnPhoneRingDelegate.Equals(handler))
+						_DFR60Events_SinkHelper sinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnPhoneRingDelegate != null && sinkHelper.m_OnPhoneRingDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(_DFR60Events_SinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -366,12 +366,12 @@ namespace FR60Lib
 				{
 					Init();
 				}
-				_DFR60Events_SinkHelper _DFR60Events_SinkHelper = new _DFR60Events_SinkHelper();
+				_DFR60Events_SinkHelper sinkHelper = new _DFR60Events_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_DFR60Events_SinkHelper, out dwCookie);
-				_DFR60Events_SinkHelper.m_dwCookie = dwCookie;
-				_DFR60Events_SinkHelper.m_OnDeviceDetectDelegate = handler;
-				m_aEventSinkHelpers.Add(_DFR60Events_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnDeviceDetectDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -392,11 +392,11 @@ namespace FR60Lib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)
 					{
-						_DFR60Events_SinkHelper _DFR60Events_SinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
-						if (_DFR60Events_SinkHelper.m_OnDeviceDetectDelegate != null && _DFR60Events_SinkHelper.m_OnDeviceDetectDelegate.Equals(handler))
+						_DFR60Events_SinkHelper sinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnDeviceDetectDelegate != null && sinkHelper.m_OnDeviceDetectDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(_DFR60Events_SinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -426,12 +426,12 @@ namespace FR60Lib
 				{
 					Init();
 				}
-				_DFR60Events_SinkHelper _DFR60Events_SinkHelper = new _DFR60Events_SinkHelper();
+				_DFR60Events_SinkHelper sinkHelper = new _DFR60Events_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_DFR60Events_SinkHelper, out dwCookie);
-				_DFR60Events_SinkHelper.m_dwCookie = dwCookie;
-				_DFR60Events_SinkHelper.m_OnPhoneErrorDelegate = handler;
-				m_aEventSinkHelpers.Add(_DFR60Events_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnPhoneErrorDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -452,11 +452,11 @@ namespace FR60Lib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)
 					{
-						_DFR60Events_SinkHelper _DFR60Events_SinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
-						if (_DFR60Events_SinkHelper.m_OnPhoneErrorDelegate != null && _DFR60Events_SinkHelper.m_OnPhoneErrorDelegate.Equals(handler))
+						_DFR60Events_SinkHelper sinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnPhoneErrorDelegate != null && sinkHelper.m_OnPhoneErrorDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(_DFR60Events_SinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -486,12 +486,12 @@ namespace FR60Lib
 				{
 					Init();
 				}
-				_DFR60Events_SinkHelper _DFR60Events_SinkHelper = new _DFR60Events_SinkHelper();
+				_DFR60Events_SinkHelper sinkHelper = new _DFR60Events_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_DFR60Events_SinkHelper, out dwCookie);
-				_DFR60Events_SinkHelper.m_dwCookie = dwCookie;
-				_DFR60Events_SinkHelper.m_OnPhoneListenedDelegate = handler;
-				m_aEventSinkHelpers.Add(_DFR60Events_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnPhoneListenedDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -512,11 +512,11 @@ namespace FR60Lib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)
 					{
-						_DFR60Events_SinkHelper _DFR60Events_SinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
-						if (_DFR60Events_SinkHelper.m_OnPhoneListenedDelegate != null && _DFR60Events_SinkHelper.m_OnPhoneListenedDelegate.Equals(handler))
+						_DFR60Events_SinkHelper sinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnPhoneListenedDelegate != null && sinkHelper.m_OnPhoneListenedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(_DFR60Events_SinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -546,12 +546,12 @@ namespace FR60Lib
 				{
 					Init();
 				}
-				_DFR60Events_SinkHelper _DFR60Events_SinkHelper = new _DFR60Events_SinkHelper();
+				_DFR60Events_SinkHelper sinkHelper = new _DFR60Events_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_DFR60Events_SinkHelper, out dwCookie);
-				_DFR60Events_SinkHelper.m_dwCookie = dwCookie;
-				_DFR60Events_SinkHelper.m_OnPlayDoneDelegate = handler;
-				m_aEventSinkHelpers.Add(_DFR60Events_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnPlayDoneDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -572,11 +572,11 @@ namespace FR60Lib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)
 					{
-						_DFR60Events_SinkHelper _DFR60Events_SinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
-						if (_DFR60Events_SinkHelper.m_OnPlayDoneDelegate != null && _DFR60Events_SinkHelper.m_OnPlayDoneDelegate.Equals(handler))
+						_DFR60Events_SinkHelper sinkHelper = (_DFR60Events_SinkHelper)m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnPlayDoneDelegate != null && sinkHelper.m_OnPlayDoneDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(_DFR60Events_SinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
