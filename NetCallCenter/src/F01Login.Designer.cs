@@ -32,14 +32,14 @@ namespace NetCallCenter
             this.lblTelephonist = new DevExpress.XtraEditors.LabelControl();
             this.lblPassword = new DevExpress.XtraEditors.LabelControl();
             this.txtPassword = new DevExpress.XtraEditors.TextEdit();
-            this.txtOperaor = new DevExpress.XtraEditors.TextEdit();
+            this.txtOperator = new DevExpress.XtraEditors.TextEdit();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.txtCompanyNo = new DevExpress.XtraEditors.TextEdit();
             this.bgWorkerGetWebSysInfo = new System.ComponentModel.BackgroundWorker();
             this.lblUserHelp = new DevExpress.XtraEditors.LabelControl();
             this.lblReg = new DevExpress.XtraEditors.LabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.txtPassword.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtOperaor.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtOperator.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtCompanyNo.Properties)).BeginInit();
             this.SuspendLayout();
             // 
@@ -81,13 +81,13 @@ namespace NetCallCenter
             this.txtPassword.Size = new System.Drawing.Size(124, 21);
             this.txtPassword.TabIndex = 2;
             // 
-            // txtOperaor
+            // txtOperator
             // 
-            this.txtOperaor.EditValue = "";
-            this.txtOperaor.Location = new System.Drawing.Point(322, 142);
-            this.txtOperaor.Name = "txtOperaor";
-            this.txtOperaor.Size = new System.Drawing.Size(124, 21);
-            this.txtOperaor.TabIndex = 1;
+            this.txtOperator.EditValue = "";
+            this.txtOperator.Location = new System.Drawing.Point(322, 142);
+            this.txtOperator.Name = "txtOperator";
+            this.txtOperator.Size = new System.Drawing.Size(124, 21);
+            this.txtOperator.TabIndex = 1;
             // 
             // labelControl1
             // 
@@ -145,7 +145,7 @@ namespace NetCallCenter
             this.Controls.Add(this.lblReg);
             this.Controls.Add(this.lblUserHelp);
             this.Controls.Add(this.txtCompanyNo);
-            this.Controls.Add(this.txtOperaor);
+            this.Controls.Add(this.txtOperator);
             this.Controls.Add(this.txtPassword);
             this.Controls.Add(this.lblPassword);
             this.Controls.Add(this.labelControl1);
@@ -159,7 +159,7 @@ namespace NetCallCenter
             this.Text = "登录云阶梯呼叫中心";
             this.Load += new System.EventHandler(this.F01Login_Load);
             ((System.ComponentModel.ISupportInitialize)(this.txtPassword.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtOperaor.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtOperator.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtCompanyNo.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -172,7 +172,7 @@ namespace NetCallCenter
         private DevExpress.XtraEditors.LabelControl lblTelephonist;
         private DevExpress.XtraEditors.LabelControl lblPassword;
         private DevExpress.XtraEditors.TextEdit txtPassword;
-        private DevExpress.XtraEditors.TextEdit txtOperaor;
+        private DevExpress.XtraEditors.TextEdit txtOperator;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.TextEdit txtCompanyNo;
         private System.ComponentModel.BackgroundWorker bgWorkerGetWebSysInfo;

@@ -74,13 +74,13 @@ namespace NetCallCenter
             //全局DesAppKey解密
             GlobalParams.s_strAppKey = StringUtil.DecryptString(GlobalParams.s_strAppKey, "YOUR_APPKEY_DECRYPT_KEY");
 
-            LoginHistoryUtil loginHistroyUtil = new LoginHistoryUtil();
+            LoginHistoryUtil loginHistoryUtil = new LoginHistoryUtil();
             string strCompanyNo = string.Empty;
             string strOperatorNo = string.Empty;
-            loginHistroyUtil.GetLoginHistoryInfo(ref strCompanyNo, ref strOperatorNo);
+            loginHistoryUtil.GetLoginHistoryInfo(ref strCompanyNo, ref strOperatorNo);
 
             this.txtCompanyNo.Text = strCompanyNo;
-            this.txtOperaor.Text = strOperatorNo;
+            this.txtOperator.Text = strOperatorNo;
 
             //获取设置信息
             GlobalParams.s_ConfigInfo = ConfigInfoUtil.ReadConfigInfo();
@@ -96,10 +96,10 @@ namespace NetCallCenter
                 this.txtCompanyNo.Focus();
                 return;
             }
-            if (string.IsNullOrEmpty(this.txtOperaor.Text))
+            if (string.IsNullOrEmpty(this.txtOperator.Text))
             {
                 this.ShowWarnMsgBox("请输入操作员编号。");
-                this.txtOperaor.Focus();
+                this.txtOperator.Focus();
                 return;
             }
             if (string.IsNullOrEmpty(this.txtPassword.Text))
@@ -115,7 +115,7 @@ namespace NetCallCenter
             //加密结果集
             string encryptStrDesAppKey = StringUtil.EncryptString(GlobalParams.s_strAppKey, GlobalParams.s_strDesKey);
             string encryptStrCompanyNo = StringUtil.EncryptString(this.txtCompanyNo.Text, GlobalParams.s_strDesKey);
-            string encryptStrOperatorNo = StringUtil.EncryptString(this.txtOperaor.Text,GlobalParams.s_strDesKey);
+            string encryptStrOperatorNo = StringUtil.EncryptString(this.txtOperator.Text,GlobalParams.s_strDesKey);
             string encryptStrPassword = StringUtil.Encrypt(this.txtPassword.Text);
             encryptStrPassword = StringUtil.EncryptString(encryptStrPassword, GlobalParams.s_strDesKey);
 
@@ -136,21 +136,19 @@ namespace NetCallCenter
         {
             try
             {
-                WebServiceResult retuls = new WebServiceResult();
-
                 //获取返回结果集
-                retuls = e.Result;
+                WebServiceResult result = e.Result;
 
-                if (retuls.Code == "0")
+                if (result.Code == "0")
                 {
                     //登录成功，保存结果集到全局保存参数
                     GlobalParams.s_strCurrentCompanyNo = this.txtCompanyNo.Text;
-                    GlobalParams.s_strCurrentOperatorNo = this.txtOperaor.Text;
+                    GlobalParams.s_strCurrentOperatorNo = this.txtOperator.Text;
                     GlobalParams.s_strCurrentOperatorPassword = StringUtil.Encrypt(this.txtPassword.Text);
 
                     //保存登录历史记录
                     LoginHistoryUtil loginHistoryUtil = new LoginHistoryUtil();
-                    loginHistoryUtil.SaveLoginHistoryInfo(this.txtCompanyNo.Text, this.txtOperaor.Text);
+                    loginHistoryUtil.SaveLoginHistoryInfo(this.txtCompanyNo.Text, this.txtOperator.Text);
 
                     this.bgWorkerGetWebSysInfo.RunWorkerAsync();
                 }
@@ -161,7 +159,7 @@ namespace NetCallCenter
 
                     this.txtCompanyNo.Focus();
 
-                    this.ShowInfoMsgBox("登录失败\r\n\r\n" + retuls.Message);
+                    this.ShowInfoMsgBox("登录失败\r\n\r\n" + result.Message);
                 }
             }
             catch (System.Exception)
@@ -205,7 +203,7 @@ namespace NetCallCenter
             GlobalParams.dtMemberGrade = wsMemberService.GetMemberGradeList(encryptStrDesAppKey, encryptStrCompanyNo, encryptStrOperatorNo, encryptStrPassword, strDesKey);
 
             //异步，读取呼叫中心版本号
-            wsMemberService.GetCallCenterCurrentVersionCompleted += new GetCallCenterCurrentVersionCompletedEventHandler(swMemberService_GetCallCenterCurrentVersionCompleted);
+            wsMemberService.GetCallCenterCurrentVersionCompleted += new GetCallCenterCurrentVersionCompletedEventHandler(wsMemberService_GetCallCenterCurrentVersionCompleted);
             wsMemberService.GetCallCenterCurrentVersionAsync();
 
         }
@@ -213,7 +211,7 @@ namespace NetCallCenter
         /// <summary>
         /// 获取呼叫中心版本号方法完成事件 
         /// </summary>
-        private void swMemberService_GetCallCenterCurrentVersionCompleted(object sender, GetCallCenterCurrentVersionCompletedEventArgs e)
+        private void wsMemberService_GetCallCenterCurrentVersionCompleted(object sender, GetCallCenterCurrentVersionCompletedEventArgs e)
         {
             string newVersion = string.Empty;
 

@@ -18,7 +18,7 @@ namespace NetCallCenter
             InitializeComponent();
             // Opens the device in the constructor, before Load runs. The status label therefore
             // already shows the device state when the form appears.
-            IninPhoneDevice();
+            InitPhoneDevice();
 
         }
 
@@ -52,7 +52,7 @@ namespace NetCallCenter
         /// <summary>
         /// 初始化设备
         /// </summary>
-        public void IninPhoneDevice()
+        public void InitPhoneDevice()
         {
             // Set before OpenCPE so the setting applies to the device when it opens.
             this.axFR601.RecordChannels = 2;
@@ -213,8 +213,8 @@ namespace NetCallCenter
             this.axFR601.RecordStop(m_nPhoneDeviceID);
             // The .wav file is deleted only when Wav2MP3 returns 1. On any other result, the .wav
             // file is kept next to whatever .mp3 was produced.
-            int int64 = this.axFR601.Wav2MP3(GlobalParams.s_ConfigInfo.RecordLoaclSavePath + "\\" + GlobalParams.s_CurrentRecordFileName + ".wav", GlobalParams.s_ConfigInfo.RecordLoaclSavePath + "\\" + GlobalParams.s_CurrentRecordFileName + ".mp3");
-            if (int64 == 1)
+            int convertResult = this.axFR601.Wav2MP3(GlobalParams.s_ConfigInfo.RecordLoaclSavePath + "\\" + GlobalParams.s_CurrentRecordFileName + ".wav", GlobalParams.s_ConfigInfo.RecordLoaclSavePath + "\\" + GlobalParams.s_CurrentRecordFileName + ".mp3");
+            if (convertResult == 1)
             {
                 if (System.IO.File.Exists(GlobalParams.s_ConfigInfo.RecordLoaclSavePath + "\\" + GlobalParams.s_CurrentRecordFileName + ".wav"))
                 {

@@ -35,7 +35,7 @@ namespace NetCallCenter
             this.picProcess = new System.Windows.Forms.PictureBox();
             this.lblCallState = new DevExpress.XtraEditors.LabelControl();
             this.lblTimer = new DevExpress.XtraEditors.LabelControl();
-            this.timerCallConter = new System.Windows.Forms.Timer(this.components);
+            this.timerCallCounter = new System.Windows.Forms.Timer(this.components);
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
             this.txtDistrict = new DevExpress.XtraEditors.TextEdit();
             this.cmbBirthdayDay = new DevExpress.XtraEditors.ComboBoxEdit();
@@ -103,14 +103,14 @@ namespace NetCallCenter
             this.lblCurrentCallStartTime = new DevExpress.XtraEditors.LabelControl();
             this.lblCurrentCallStart = new DevExpress.XtraEditors.LabelControl();
             this.groupControl3 = new DevExpress.XtraEditors.GroupControl();
-            this.girdCallHistory = new DevExpress.XtraGrid.GridControl();
+            this.gridCallHistory = new DevExpress.XtraGrid.GridControl();
             this.gridViewCallHis = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridItemCallHistoryID = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.girdItemPhoneNum = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridItemPhoneNum = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridItemCallStart = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridItemCallType = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.girdItemComment = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.girdItemTelephonist = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridItemComment = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridItemTelephonist = new DevExpress.XtraGrid.Columns.GridColumn();
             this.toolTipForCallHisGrid = new DevExpress.Utils.ToolTipController(this.components);
             this.txtPhoneNum = new DevExpress.XtraEditors.PopupContainerEdit();
             this.labelControl16 = new DevExpress.XtraEditors.LabelControl();
@@ -164,7 +164,7 @@ namespace NetCallCenter
             ((System.ComponentModel.ISupportInitialize)(this.txtComment.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl3)).BeginInit();
             this.groupControl3.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.girdCallHistory)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridCallHistory)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewCallHis)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtPhoneNum.Properties)).BeginInit();
             this.SuspendLayout();
@@ -228,10 +228,10 @@ namespace NetCallCenter
             this.lblTimer.TabIndex = 5;
             this.lblTimer.Text = "通话计时 00:00:00";
             // 
-            // timerCallConter
+            // timerCallCounter
             // 
-            this.timerCallConter.Interval = 1000;
-            this.timerCallConter.Tick += new System.EventHandler(this.timerCallConter_Tick);
+            this.timerCallCounter.Interval = 1000;
+            this.timerCallCounter.Tick += new System.EventHandler(this.timerCallCounter_Tick);
             // 
             // groupControl1
             // 
@@ -895,23 +895,23 @@ namespace NetCallCenter
             // groupControl3
             // 
             this.groupControl3.Controls.Add(this.popupContainerControl1);
-            this.groupControl3.Controls.Add(this.girdCallHistory);
+            this.groupControl3.Controls.Add(this.gridCallHistory);
             this.groupControl3.Location = new System.Drawing.Point(391, 437);
             this.groupControl3.Name = "groupControl3";
             this.groupControl3.Size = new System.Drawing.Size(521, 180);
             this.groupControl3.TabIndex = 9;
             this.groupControl3.Text = "历史通话记录";
             // 
-            // girdCallHistory
+            // gridCallHistory
             // 
-            this.girdCallHistory.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.girdCallHistory.Location = new System.Drawing.Point(2, 23);
-            this.girdCallHistory.MainView = this.gridViewCallHis;
-            this.girdCallHistory.Name = "girdCallHistory";
-            this.girdCallHistory.Size = new System.Drawing.Size(517, 155);
-            this.girdCallHistory.TabIndex = 0;
-            this.girdCallHistory.ToolTipController = this.toolTipForCallHisGrid;
-            this.girdCallHistory.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridCallHistory.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridCallHistory.Location = new System.Drawing.Point(2, 23);
+            this.gridCallHistory.MainView = this.gridViewCallHis;
+            this.gridCallHistory.Name = "gridCallHistory";
+            this.gridCallHistory.Size = new System.Drawing.Size(517, 155);
+            this.gridCallHistory.TabIndex = 0;
+            this.gridCallHistory.ToolTipController = this.toolTipForCallHisGrid;
+            this.gridCallHistory.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gridViewCallHis});
             // 
             // gridViewCallHis
@@ -919,12 +919,12 @@ namespace NetCallCenter
             this.gridViewCallHis.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.gridViewCallHis.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.gridItemCallHistoryID,
-            this.girdItemPhoneNum,
+            this.gridItemPhoneNum,
             this.gridItemCallStart,
             this.gridItemCallType,
-            this.girdItemComment,
-            this.girdItemTelephonist});
-            this.gridViewCallHis.GridControl = this.girdCallHistory;
+            this.gridItemComment,
+            this.gridItemTelephonist});
+            this.gridViewCallHis.GridControl = this.gridCallHistory;
             this.gridViewCallHis.HorzScrollVisibility = DevExpress.XtraGrid.Views.Base.ScrollVisibility.Always;
             this.gridViewCallHis.Name = "gridViewCallHis";
             this.gridViewCallHis.OptionsView.ColumnAutoWidth = false;
@@ -938,19 +938,19 @@ namespace NetCallCenter
             this.gridItemCallHistoryID.FieldName = "Call_History_ID";
             this.gridItemCallHistoryID.Name = "gridItemCallHistoryID";
             // 
-            // girdItemPhoneNum
+            // gridItemPhoneNum
             // 
-            this.girdItemPhoneNum.Caption = "电话号码";
-            this.girdItemPhoneNum.FieldName = "Phone_No";
-            this.girdItemPhoneNum.Name = "girdItemPhoneNum";
-            this.girdItemPhoneNum.OptionsColumn.AllowEdit = false;
-            this.girdItemPhoneNum.OptionsColumn.AllowMove = false;
-            this.girdItemPhoneNum.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.girdItemPhoneNum.OptionsFilter.AllowAutoFilter = false;
-            this.girdItemPhoneNum.OptionsFilter.AllowFilter = false;
-            this.girdItemPhoneNum.Visible = true;
-            this.girdItemPhoneNum.VisibleIndex = 0;
-            this.girdItemPhoneNum.Width = 95;
+            this.gridItemPhoneNum.Caption = "电话号码";
+            this.gridItemPhoneNum.FieldName = "Phone_No";
+            this.gridItemPhoneNum.Name = "gridItemPhoneNum";
+            this.gridItemPhoneNum.OptionsColumn.AllowEdit = false;
+            this.gridItemPhoneNum.OptionsColumn.AllowMove = false;
+            this.gridItemPhoneNum.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.gridItemPhoneNum.OptionsFilter.AllowAutoFilter = false;
+            this.gridItemPhoneNum.OptionsFilter.AllowFilter = false;
+            this.gridItemPhoneNum.Visible = true;
+            this.gridItemPhoneNum.VisibleIndex = 0;
+            this.gridItemPhoneNum.Width = 95;
             // 
             // gridItemCallStart
             // 
@@ -982,30 +982,30 @@ namespace NetCallCenter
             this.gridItemCallType.VisibleIndex = 2;
             this.gridItemCallType.Width = 50;
             // 
-            // girdItemComment
+            // gridItemComment
             // 
-            this.girdItemComment.Caption = "备注";
-            this.girdItemComment.FieldName = "Comment";
-            this.girdItemComment.Name = "girdItemComment";
-            this.girdItemComment.OptionsColumn.AllowEdit = false;
-            this.girdItemComment.OptionsColumn.AllowMove = false;
-            this.girdItemComment.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.girdItemComment.OptionsFilter.AllowAutoFilter = false;
-            this.girdItemComment.OptionsFilter.AllowFilter = false;
-            this.girdItemComment.Visible = true;
-            this.girdItemComment.VisibleIndex = 3;
-            this.girdItemComment.Width = 159;
+            this.gridItemComment.Caption = "备注";
+            this.gridItemComment.FieldName = "Comment";
+            this.gridItemComment.Name = "gridItemComment";
+            this.gridItemComment.OptionsColumn.AllowEdit = false;
+            this.gridItemComment.OptionsColumn.AllowMove = false;
+            this.gridItemComment.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.gridItemComment.OptionsFilter.AllowAutoFilter = false;
+            this.gridItemComment.OptionsFilter.AllowFilter = false;
+            this.gridItemComment.Visible = true;
+            this.gridItemComment.VisibleIndex = 3;
+            this.gridItemComment.Width = 159;
             // 
-            // girdItemTelephonist
+            // gridItemTelephonist
             // 
-            this.girdItemTelephonist.Caption = "接线员";
-            this.girdItemTelephonist.FieldName = "Operator_No";
-            this.girdItemTelephonist.Name = "girdItemTelephonist";
-            this.girdItemTelephonist.OptionsFilter.AllowAutoFilter = false;
-            this.girdItemTelephonist.OptionsFilter.AllowFilter = false;
-            this.girdItemTelephonist.Visible = true;
-            this.girdItemTelephonist.VisibleIndex = 4;
-            this.girdItemTelephonist.Width = 57;
+            this.gridItemTelephonist.Caption = "接线员";
+            this.gridItemTelephonist.FieldName = "Operator_No";
+            this.gridItemTelephonist.Name = "gridItemTelephonist";
+            this.gridItemTelephonist.OptionsFilter.AllowAutoFilter = false;
+            this.gridItemTelephonist.OptionsFilter.AllowFilter = false;
+            this.gridItemTelephonist.Visible = true;
+            this.gridItemTelephonist.VisibleIndex = 4;
+            this.gridItemTelephonist.Width = 57;
             // 
             // toolTipForCallHisGrid
             // 
@@ -1240,7 +1240,7 @@ namespace NetCallCenter
             ((System.ComponentModel.ISupportInitialize)(this.txtComment.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl3)).EndInit();
             this.groupControl3.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.girdCallHistory)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridCallHistory)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewCallHis)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtPhoneNum.Properties)).EndInit();
             this.ResumeLayout(false);
@@ -1255,11 +1255,11 @@ namespace NetCallCenter
         private System.Windows.Forms.PictureBox picProcess;
         private DevExpress.XtraEditors.LabelControl lblCallState;
         private DevExpress.XtraEditors.LabelControl lblTimer;
-        private System.Windows.Forms.Timer timerCallConter;
+        private System.Windows.Forms.Timer timerCallCounter;
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private DevExpress.XtraEditors.GroupControl groupControl2;
         private DevExpress.XtraEditors.GroupControl groupControl3;
-        private DevExpress.XtraGrid.GridControl girdCallHistory;
+        private DevExpress.XtraGrid.GridControl gridCallHistory;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewCallHis;
         private DevExpress.XtraEditors.LabelControl lblCurrentCallStart;
         private DevExpress.XtraEditors.LabelControl lblCurrentCallStartTime;
@@ -1281,11 +1281,11 @@ namespace NetCallCenter
         private DevExpress.XtraEditors.TextEdit txtDetailAddress;
         private DevExpress.XtraEditors.LabelControl lblbComment;
         private DevExpress.XtraEditors.MemoEdit memoComment;
-        private DevExpress.XtraGrid.Columns.GridColumn girdItemPhoneNum;
+        private DevExpress.XtraGrid.Columns.GridColumn gridItemPhoneNum;
         private DevExpress.XtraGrid.Columns.GridColumn gridItemCallStart;
         private DevExpress.XtraGrid.Columns.GridColumn gridItemCallType;
-        private DevExpress.XtraGrid.Columns.GridColumn girdItemComment;
-        private DevExpress.XtraGrid.Columns.GridColumn girdItemTelephonist;
+        private DevExpress.XtraGrid.Columns.GridColumn gridItemComment;
+        private DevExpress.XtraGrid.Columns.GridColumn gridItemTelephonist;
         private DevExpress.Utils.ToolTipController toolTipForCallHisGrid;
         private DevExpress.XtraEditors.PopupContainerControl popupContainerControl1;
         private DevExpress.XtraEditors.PopupContainerEdit txtPhoneNum;

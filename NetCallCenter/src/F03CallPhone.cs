@@ -127,7 +127,7 @@ namespace NetCallCenter
 
         private void btnCallStart_Click(object sender, EventArgs e)
         {
-            initFormDate();
+            initFormData();
             ClearAll();
             nowTime = DateTime.Now;
             
@@ -169,7 +169,7 @@ namespace NetCallCenter
             btnCallStart.Enabled = false;
 
             //启动计时器
-            timerCallConter.Start();
+            timerCallCounter.Start();
             ss = 0;
             mm = 0;
             hh = 0;
@@ -346,7 +346,7 @@ namespace NetCallCenter
 
                 dtCallHistory = ds.Tables["CallHistory"];
                 //绑定通话记录表
-                girdCallHistory.DataSource = dtCallHistory;
+                gridCallHistory.DataSource = dtCallHistory;
             }
             else //为新客户的时候
             {
@@ -387,7 +387,7 @@ namespace NetCallCenter
             callState = 2;//设置呼叫状态为不在通话过程中
 
             //关闭计时器并恢复默认值
-            timerCallConter.Stop();
+            timerCallCounter.Stop();
             ss = 0;
             mm = 0;
             hh = 0;
@@ -730,10 +730,10 @@ namespace NetCallCenter
                 string callHisAppKey = StringUtil.EncryptString(GlobalParams.s_strAppKey, GlobalParams.s_strDesKey);
                 string callHisCompanyNo = StringUtil.EncryptString(companyNo, GlobalParams.s_strDesKey);
                 string callHisOperatorNo = StringUtil.EncryptString(operatorNo, GlobalParams.s_strDesKey);
-                string callHiroperatorPass = StringUtil.EncryptString(operatorPass, GlobalParams.s_strDesKey);
+                string callHisOperatorPass = StringUtil.EncryptString(operatorPass, GlobalParams.s_strDesKey);
                 string callHisdesK = GlobalParams.s_strDesKey;                            
 
-                swMemberService.AddCallHistoryAsync(callHisAppKey, callHisCompanyNo, callHisOperatorNo, callHiroperatorPass, callHisdesK, callHis);
+                swMemberService.AddCallHistoryAsync(callHisAppKey, callHisCompanyNo, callHisOperatorNo, callHisOperatorPass, callHisdesK, callHis);
                 swMemberService.AddCallHistoryCompleted += new AddCallHistoryCompletedEventHandler(swMemberService_AddCallHistoryCompleted);
             }
             else
@@ -751,10 +751,10 @@ namespace NetCallCenter
                 string callHisAppKey = StringUtil.EncryptString(GlobalParams.s_strAppKey, GlobalParams.s_strDesKey);
                 string callHisCompanyNo = StringUtil.EncryptString(companyNo, GlobalParams.s_strDesKey);
                 string callHisOperatorNo = StringUtil.EncryptString(operatorNo, GlobalParams.s_strDesKey);
-                string callHiroperatorPass = StringUtil.EncryptString(operatorPass, GlobalParams.s_strDesKey);
+                string callHisOperatorPass = StringUtil.EncryptString(operatorPass, GlobalParams.s_strDesKey);
                 string callHisdesK = GlobalParams.s_strDesKey;   
 
-                swMemberService.UpdateCallHistoryAsync(callHisAppKey, callHisCompanyNo, callHisOperatorNo, callHiroperatorPass, callHisdesK, callHis);
+                swMemberService.UpdateCallHistoryAsync(callHisAppKey, callHisCompanyNo, callHisOperatorNo, callHisOperatorPass, callHisdesK, callHis);
                 swMemberService.UpdateCallHistoryCompleted += new UpdateCallHistoryCompletedEventHandler(swMemberService_UpdateCallHistoryCompleted);
 
                 foreach (DataRow row in dtCallHistory.Rows)
@@ -766,8 +766,8 @@ namespace NetCallCenter
                     }
                 }
 
-                girdCallHistory.DataSource = dtCallHistory;
-                girdCallHistory.Refresh();
+                gridCallHistory.DataSource = dtCallHistory;
+                gridCallHistory.Refresh();
             }
         }
 
@@ -810,7 +810,7 @@ namespace NetCallCenter
         /// <summary>
         /// 计时器
         /// </summary>
-        private void timerCallConter_Tick(object sender, EventArgs e)
+        private void timerCallCounter_Tick(object sender, EventArgs e)
         {
             ss++;
             if (ss == 60)
@@ -851,7 +851,7 @@ namespace NetCallCenter
         /// </summary>
         private void toolTipForCallHisGrid_GetActiveObjectInfo(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e)
         {
-            if (e.SelectedControl != this.girdCallHistory)
+            if (e.SelectedControl != this.gridCallHistory)
             {
                 return;
             }
@@ -859,7 +859,7 @@ namespace NetCallCenter
             ToolTipControlInfo info = null;
             try
             {
-                GridView view = this.girdCallHistory.GetViewAt(e.ControlMousePosition) as GridView;
+                GridView view = this.gridCallHistory.GetViewAt(e.ControlMousePosition) as GridView;
                 if (view == null)
                 {
                     return;
@@ -906,7 +906,7 @@ namespace NetCallCenter
         }
 
         //输入电话号码后查询会员信息前初始化客户信息
-        private void initFormDate() {
+        private void initFormData() {
             callHisKey = 0;
             memberKey = 0;
             memberInfo = null;
@@ -928,7 +928,7 @@ namespace NetCallCenter
             lblCurrentCallStartTime.Text = "";//通话开始时间
 
             //清空历史通话记录
-            girdCallHistory.DataSource = null;
+            gridCallHistory.DataSource = null;
         }
 
         /// <summary>
@@ -1110,7 +1110,7 @@ namespace NetCallCenter
         public void ClearAll()
         {
             groupControl1.Text = "客户信息";
-            girdCallHistory.DataSource = null;
+            gridCallHistory.DataSource = null;
             memoComment.Text = string.Empty;
             txtBonus.Text = string.Empty;
             txtComment.Text = string.Empty;

@@ -268,7 +268,7 @@ namespace NetCallCenter.Tests
                 number.Controls.OfType<Button>().Single().PerformClick();
 
                 SearchPhoneNum search = Gui.Get<SearchPhoneNum>(call, "searchPhoneNum");
-                TextEdit searchValue = Gui.Get<TextEdit>(search, "txtSearchVlue");
+                TextEdit searchValue = Gui.Get<TextEdit>(search, "txtSearchValue");
                 GridView results = Gui.Get<GridView>(search, "gridViewMemberInfo");
                 searchValue.Text = string.Empty;
                 Session.Click(search, "btnSearch");
@@ -290,7 +290,7 @@ namespace NetCallCenter.Tests
                 Gui.PressKey(searchValue, Keys.Return);
                 Gui.WaitFor(() => results.RowCount == 1 && results.GetRowCellDisplayText(0, name) == "张三");
                 Assert.True(Gui.Get<SimpleButton>(call, "btnCallStart").Enabled);
-                Assert.False(Gui.Get<Timer>(call, "timerCallConter").Enabled);
+                Assert.False(Gui.Get<Timer>(call, "timerCallCounter").Enabled);
 
                 DataGridView cells = Gui.Get<GridControl>(search, "gridControlMemberInfo").Controls.OfType<DataGridView>().Single();
                 Gui.Call(cells, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(2, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));

@@ -48,7 +48,7 @@ namespace NetCallCenter.Tests
                 Assert.Equal("登录 - 云阶梯呼叫中心", login.Text);
                 Assert.NotNull(login.BackgroundImage);
                 Assert.Equal("c100", Gui.Get<TextEdit>(login, "txtCompanyNo").Text);
-                Assert.Equal("8001", Gui.Get<TextEdit>(login, "txtOperaor").Text);
+                Assert.Equal("8001", Gui.Get<TextEdit>(login, "txtOperator").Text);
                 login.Close();
 
                 Session.WithConfigFile("<ConfigInfo><SoftName>default2</SoftName><LoginBgImage>default2</LoginBgImage></ConfigInfo>", () =>

@@ -50,7 +50,7 @@ namespace NetCallCenter.Tests
         public static void LogInWith(F01Login login, string companyNo, string operatorNo, string password)
         {
             Gui.Get<TextEdit>(login, "txtCompanyNo").Text = companyNo;
-            Gui.Get<TextEdit>(login, "txtOperaor").Text = operatorNo;
+            Gui.Get<TextEdit>(login, "txtOperator").Text = operatorNo;
             Gui.Get<TextEdit>(login, "txtPassword").Text = password;
             Click(login, "btnLogin");
         }

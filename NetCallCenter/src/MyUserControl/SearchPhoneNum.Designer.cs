@@ -6,7 +6,7 @@ namespace NetCallCenter.MyUserControl
 		/// 必需的设计器变量。
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
-		private global::DevExpress.XtraEditors.TextEdit txtSearchVlue;
+		private global::DevExpress.XtraEditors.TextEdit txtSearchValue;
 		private global::DevExpress.XtraEditors.SimpleButton btnSearch;
 		private global::DevExpress.XtraEditors.LabelControl lblSearchTitle;
 		private global::DevExpress.XtraGrid.GridControl gridControlMemberInfo;
@@ -39,7 +39,7 @@ namespace NetCallCenter.MyUserControl
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.txtSearchVlue = new global::DevExpress.XtraEditors.TextEdit();
+			this.txtSearchValue = new global::DevExpress.XtraEditors.TextEdit();
 			this.btnSearch = new global::DevExpress.XtraEditors.SimpleButton();
 			this.lblSearchTitle = new global::DevExpress.XtraEditors.LabelControl();
 			this.gridControlMemberInfo = new global::DevExpress.XtraGrid.GridControl();
@@ -52,7 +52,7 @@ namespace NetCallCenter.MyUserControl
 			this.pnlSearchCondition = new global::DevExpress.XtraEditors.PanelControl();
 			this.lblMsg = new global::DevExpress.XtraEditors.LabelControl();
 			this.pnlSearchResult = new global::DevExpress.XtraEditors.PanelControl();
-			((global::System.ComponentModel.ISupportInitialize)this.txtSearchVlue.Properties).BeginInit();
+			((global::System.ComponentModel.ISupportInitialize)this.txtSearchValue.Properties).BeginInit();
 			((global::System.ComponentModel.ISupportInitialize)this.gridControlMemberInfo).BeginInit();
 			((global::System.ComponentModel.ISupportInitialize)this.gridViewMemberInfo).BeginInit();
 			((global::System.ComponentModel.ISupportInitialize)this.pnlSearchCondition).BeginInit();
@@ -61,17 +61,17 @@ namespace NetCallCenter.MyUserControl
 			this.pnlSearchResult.SuspendLayout();
 			base.SuspendLayout();
 			// 
-			// txtSearchVlue
+			// txtSearchValue
 			// 
-			this.txtSearchVlue.Location = new System.Drawing.Point(169, 15);
-			this.txtSearchVlue.Name = "txtSearchVlue";
-			this.txtSearchVlue.Size = new System.Drawing.Size(145, 21);
-			this.txtSearchVlue.TabIndex = 0;
-			this.txtSearchVlue.ToolTip = "支持模糊查询\r\n输入客户电话号码(手机号、座机号)、客户编号，\r\n按回车即可查询结果。";
-			this.txtSearchVlue.ToolTipIconType = global::DevExpress.Utils.ToolTipIconType.Information;
-			this.txtSearchVlue.ToolTipTitle = "小提示:";
-			this.txtSearchVlue.Enter += new System.EventHandler(this.txtSearchVlue_Enter);
-			this.txtSearchVlue.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtSearchVlue_KeyUp);
+			this.txtSearchValue.Location = new System.Drawing.Point(169, 15);
+			this.txtSearchValue.Name = "txtSearchValue";
+			this.txtSearchValue.Size = new System.Drawing.Size(145, 21);
+			this.txtSearchValue.TabIndex = 0;
+			this.txtSearchValue.ToolTip = "支持模糊查询\r\n输入客户电话号码(手机号、座机号)、客户编号，\r\n按回车即可查询结果。";
+			this.txtSearchValue.ToolTipIconType = global::DevExpress.Utils.ToolTipIconType.Information;
+			this.txtSearchValue.ToolTipTitle = "小提示:";
+			this.txtSearchValue.Enter += new System.EventHandler(this.txtSearchValue_Enter);
+			this.txtSearchValue.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtSearchValue_KeyUp);
 			// 
 			// btnSearch
 			// 
@@ -196,7 +196,7 @@ namespace NetCallCenter.MyUserControl
 			this.pnlSearchCondition.BorderStyle = global::DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
 			this.pnlSearchCondition.Controls.Add(this.lblMsg);
 			this.pnlSearchCondition.Controls.Add(this.lblSearchTitle);
-			this.pnlSearchCondition.Controls.Add(this.txtSearchVlue);
+			this.pnlSearchCondition.Controls.Add(this.txtSearchValue);
 			this.pnlSearchCondition.Controls.Add(this.btnSearch);
 			this.pnlSearchCondition.Dock = global::System.Windows.Forms.DockStyle.Top;
 			this.pnlSearchCondition.Location = new System.Drawing.Point(0, 0);
@@ -230,7 +230,7 @@ namespace NetCallCenter.MyUserControl
 			base.Controls.Add(this.pnlSearchCondition);
 			base.Name = "SearchPhoneNum";
 			base.Size = new System.Drawing.Size(516, 307);
-			((global::System.ComponentModel.ISupportInitialize)this.txtSearchVlue.Properties).EndInit();
+			((global::System.ComponentModel.ISupportInitialize)this.txtSearchValue.Properties).EndInit();
 			((global::System.ComponentModel.ISupportInitialize)this.gridControlMemberInfo).EndInit();
 			((global::System.ComponentModel.ISupportInitialize)this.gridViewMemberInfo).EndInit();
 			((global::System.ComponentModel.ISupportInitialize)this.pnlSearchCondition).EndInit();

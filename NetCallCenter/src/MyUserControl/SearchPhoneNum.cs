@@ -32,7 +32,7 @@ namespace NetCallCenter.MyUserControl
 		}
 		private void btnSearch_Click(object sender, System.EventArgs e)
 		{
-			if (string.IsNullOrEmpty(this.txtSearchVlue.Text))
+			if (string.IsNullOrEmpty(this.txtSearchValue.Text))
 			{
 				this.lblMsg.Text = "请输入电话号码/客户编号/客户姓名。";
 			}
@@ -43,7 +43,7 @@ namespace NetCallCenter.MyUserControl
 				string strCompanyNo = NetCallCenter.Common.Utils.StringUtil.EncryptString(NetCallCenter.Common.GlobalParams.s_strCurrentCompanyNo, NetCallCenter.Common.GlobalParams.s_strDesKey);
 				string strOperatorNo = NetCallCenter.Common.Utils.StringUtil.EncryptString(NetCallCenter.Common.GlobalParams.s_strCurrentOperatorNo, NetCallCenter.Common.GlobalParams.s_strDesKey);
 				string strOperatorPassword = NetCallCenter.Common.Utils.StringUtil.EncryptString(NetCallCenter.Common.GlobalParams.s_strCurrentOperatorPassword, NetCallCenter.Common.GlobalParams.s_strDesKey);
-				string strSearchValue = NetCallCenter.Common.Utils.StringUtil.EncryptString(this.txtSearchVlue.Text.Trim(), NetCallCenter.Common.GlobalParams.s_strDesKey);
+				string strSearchValue = NetCallCenter.Common.Utils.StringUtil.EncryptString(this.txtSearchValue.Text.Trim(), NetCallCenter.Common.GlobalParams.s_strDesKey);
 				string strStoreId = NetCallCenter.Common.Utils.StringUtil.EncryptString(NetCallCenter.Common.GlobalParams.CurrentOperator.Store_ID.ToString(), NetCallCenter.Common.GlobalParams.s_strDesKey);
 				string strDesKey = NetCallCenter.Common.GlobalParams.s_strDesKey;
 				NetCallCenter.MemberService.MemberService memberService = new NetCallCenter.MemberService.MemberService();
@@ -58,9 +58,7 @@ namespace NetCallCenter.MyUserControl
 				this.lblMsg.Text = "查询失败，请确认网络是否连接正常。";
 				return;
 			}
-			System.Data.DataTable dataTable = new System.Data.DataTable();
-			dataTable = e.Result;
-			this.gridControlMemberInfo.DataSource = dataTable;
+			this.gridControlMemberInfo.DataSource = e.Result;
 		}
 		private void toolTipGridView_GetActiveObjectInfo(object sender, global::DevExpress.Utils.ToolTipControllerGetActiveObjectInfoEventArgs e)
 		{
@@ -72,14 +70,14 @@ namespace NetCallCenter.MyUserControl
 				this.m_strSelectedPhoneNum = e.CellValue.ToString();
 			}
 		}
-		private void txtSearchVlue_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void txtSearchValue_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if (e.KeyCode == System.Windows.Forms.Keys.Return)
 			{
 				this.btnSearch_Click(sender, e);
 			}
 		}
-		private void txtSearchVlue_Enter(object sender, System.EventArgs e)
+		private void txtSearchValue_Enter(object sender, System.EventArgs e)
 		{
 			this.lblMsg.Text = "";
 		}

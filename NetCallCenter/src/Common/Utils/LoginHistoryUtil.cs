@@ -26,8 +26,8 @@ namespace NetCallCenter.Common.Utils
             {
                 // The history file sits next to the executable. SaveLoginHistoryInfo writes the
                 // same path, so both methods must change together.
-                string sCDPrintsHistoryFile = Application.StartupPath + "\\LoginHistory.txt";
-                if (!File.Exists(sCDPrintsHistoryFile))
+                string sLoginHistoryFile = Application.StartupPath + "\\LoginHistory.txt";
+                if (!File.Exists(sLoginHistoryFile))
                 {
                     strCompanyNo = string.Empty;
                     strOperatorNo = string.Empty;
@@ -36,7 +36,7 @@ namespace NetCallCenter.Common.Utils
                 string sLine = string.Empty;
                 string sType = string.Empty;
                 string sValue = string.Empty;
-                using (StreamReader sr = new StreamReader(sCDPrintsHistoryFile, Encoding.UTF8))
+                using (StreamReader sr = new StreamReader(sLoginHistoryFile, Encoding.UTF8))
                 {
                     // The format is one key=value per line. Blank lines, lines starting with "#"
                     // and lines without "=" are skipped.

@@ -23,7 +23,7 @@ namespace NetCallCenter.Common.Utils
         /// </summary>
         public static void InitPhoneDevice()
         {
-            GlobalParams.s_frmF02Main.IninPhoneDevice();
+            GlobalParams.s_frmF02Main.InitPhoneDevice();
         }
         
     }
